@@ -1,0 +1,73 @@
+using System;
+
+// ReSharper disable once CheckNamespace
+namespace De.Lantavo.Common.FileSystem
+// ReSharper restore CheckNamespace
+{
+    /// <summary>
+    /// Implements function to create an <see cref="LantavoFileSystemFactory"/> instance.
+    /// </summary>
+	public class LantavoFileSystemFactory : ILantavoFileSystemFactory
+	{
+	    /// <summary>
+	    /// Creates the directory information.
+	    /// </summary>
+	    public ILantavoDirectoryInfo CreateDirectoryInfo(string directoryPath)
+	    {
+	        if (directoryPath == null)
+	        {
+	            throw new ArgumentNullException(nameof(directoryPath));
+	        }
+
+	        return new LantavoDirectoryInfo(directoryPath);
+	    }
+
+	    /// <summary>
+	    /// Creates the file information.
+	    /// </summary>
+	    public ILantavoFileInfo CreateFileInfo(string fileName)
+	    {
+	        if (fileName == null)
+	        {
+	            throw new ArgumentNullException(nameof(fileName));
+	        }
+
+	        return new LantavoFileInfo(fileName);
+	    }
+		
+		/// <summary>
+        /// Calculates the Checksum for a file.
+		/// </summary>
+		/// <param name="filePath">
+		/// The Path of the file.
+		/// </param>
+		/// <returns>
+		/// The Checksum of the file <paramref name="filePath"/>.
+		/// </returns>
+		public string CalculateFileChecksum(string filePath)
+		{
+			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// Calculates the Fingerprint for a file.
+		/// </summary>
+		/// <param name="filePath">The Path of the file.</param>
+		/// <returns>The Checksum of the file <paramref name="filePath"/>.</returns>
+		public string CalculateFileFingerprint(string filePath)
+		{
+			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// Determines whether the file is on a removable device.
+		/// </summary>
+        /// <returns>
+        /// True if the file is on removable device; otherwise, False.
+        /// </returns>
+        public bool IsOnRemovableDevice(string filePath)
+        {
+            return LantavoNewTools.IsOnRemovableDevice(filePath);
+        }
+	}
+}

@@ -1,0 +1,7 @@
+namespace De.Lantavo.Common
+{
+    public interface IScpCompareWith<T>
+    {
+        int CompareWith(T other);
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoPlacementMode
+    {
+        Unknown,
+        PlaceOnPrinter,
+        PlaceOnPage,
+        PlaceByBorder
+    }
+}

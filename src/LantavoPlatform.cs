@@ -1,0 +1,9 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoPlatform
+    {
+        None,
+        Platform32Bit,
+        Platform64Bit
+    }
+}

@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoPostscriptMinLineWidth
+    {
+        Unknown,
+        Default,
+        OnePixel,
+        TwoPixel,
+        ThreePixel
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoPrintQualityPresetIconKey
+    {
+        Unknown,
+        Line,
+        LinePhoto,
+        Photo
+    }
+}

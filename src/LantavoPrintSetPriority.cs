@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoPrintSetPriority
+    {
+        Unknown,
+        Low,
+        Medium,
+        High
+    }
+}

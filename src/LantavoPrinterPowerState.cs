@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoPrinterPowerState
+    {
+        Unknown,
+        Idle,
+        WarmSleep,
+        ColdSleep
+    }
+}

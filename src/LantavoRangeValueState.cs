@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoRangeValueState
+    {
+        Unknown,
+        Inclusive,
+        Exclusive,
+        Undefined
+    }
+}

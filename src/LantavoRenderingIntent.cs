@@ -1,0 +1,12 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoRenderingIntent
+    {
+        Unknown,
+        Perceptual,
+        Absolute,
+        Relative,
+        Saturation,
+        Embedded
+    }
+}

@@ -1,0 +1,14 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoScaleBy
+    {
+        Unknown,
+        ScaleByHeight,
+        ScaleByWidth,
+        ScaleToPage,
+        ScaleByFactor,
+        ScaleByShortEdge,
+        ScaleByLongEdge,
+        ScaleToMaximum
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoScanQuality
+    {
+        Unknown,
+        Draft,
+        Normal,
+        Quality
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoScanQualityPresetIconKey
+    {
+        Unknown,
+        Line,
+        LinePhoto,
+        Photo
+    }
+}

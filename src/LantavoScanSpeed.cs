@@ -1,0 +1,9 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoScanSpeed
+    {
+        Unknown,
+        Normal,
+        Slow
+    }
+}

@@ -1,0 +1,13 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoScannerDocumentState
+    {
+        Unknown,
+        DocumentNotLoaded,
+        DocumentLoading,
+        DocumentLoaded,
+        DocumentIncorrect,
+        DocumentChanged,
+        DocumentEndOfMedia
+    }
+}

@@ -1,0 +1,15 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoScannerHardwareState
+    {
+        Unknown,
+        ScannerReady,
+        ScannerHardwareBusy,
+        ScannerHardwareError,
+        ScannerNotAccessible,
+        ScannerDocumentJam,
+        ScannerSleepMode,
+        ScannerInitializing,
+        ScannerLowerDocu
+    }
+}

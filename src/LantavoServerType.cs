@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoServerType
+    {
+        Unknown,
+        PrinterMachine,
+        ClientOffline,
+        ClientScanOnly,
+        ClientPrintDemo
+    }
+}

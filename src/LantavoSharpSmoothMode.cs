@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoSharpSmoothMode
+    {
+        NoMode,
+        Sharp,
+        Smooth,
+        AdaptiveSharpSmooth
+    }
+}

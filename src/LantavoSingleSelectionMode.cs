@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoSingleSelectionMode
+    {
+        None,
+        First,
+        Last,
+        Next,
+        Previous
+    }
+}

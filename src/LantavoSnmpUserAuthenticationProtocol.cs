@@ -1,0 +1,9 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoSnmpUserAuthenticationProtocol
+    {
+        None,
+        Md5,
+        Sha1
+    }
+}

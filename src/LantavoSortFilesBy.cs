@@ -1,0 +1,33 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoSortFilesBy
+    {
+        Unknown,
+        ColorMode,
+        Copies,
+        OriginalFileName,
+        FileSize,
+        Mirroring,
+        PageIndex,
+        PrintSize,
+        Media,
+        Rotation,
+        PrintQualityPreset,
+        ScalingPlacementPreset,
+        StampPreset,
+        FoldingPreset,
+        HpglPreset,
+        PsPreset,
+        IgnoreWastage,
+        IsInkedArea,
+        PlacementSetting,
+        FileName,
+        FileExtension,
+        FileNameOnly,
+        DirectoryName,
+        MediaSize,
+        Nesting,
+        TechnicalLabelPreset,
+        TotalNumberOfPages
+    }
+}

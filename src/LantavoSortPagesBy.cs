@@ -1,0 +1,31 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoSortPagesBy
+    {
+        Unknown,
+        ColorMode,
+        Copies,
+        OriginalFileName,
+        FileSize,
+        Mirroring,
+        OriginalSize,
+        PageIndex,
+        PrintSize,
+        Media,
+        Rotation,
+        PrintQualityPreset,
+        ScalingPlacementPreset,
+        StampPreset,
+        FoldingPreset,
+        HpglPreset,
+        PsPreset,
+        IgnoreWastage,
+        IsInkedArea,
+        PlacementSetting,
+        FileName,
+        DirectoryName,
+        MediaSize,
+        Nesting,
+        TechnicalLabelPreset
+    }
+}

@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoStackerDeviceError
+    {
+        CommunicationError,
+        DeviceOffline,
+        DoorOpen,
+        PaperFull,
+        PaperJam
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoStampMergingMethod
+    {
+        Unknown,
+        Opaque,
+        Transparent,
+        Invers
+    }
+}

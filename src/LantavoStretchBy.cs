@@ -1,0 +1,12 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoStretchBy
+    {
+        NoStretch,
+        StretchToBase,
+        StretchToWidth,
+        StretchToHeight,
+        StretchToLesser,
+        StretchToGreater
+    }
+}

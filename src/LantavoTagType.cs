@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoTagType
+    {
+        Unknown,
+        SystemTag,
+        UserTag,
+        NewTag,
+        CloneTag
+    }
+}

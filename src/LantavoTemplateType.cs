@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoTemplateType
+    {
+        Unknown,
+        Default,
+        Working,
+        User,
+        LastJob
+    }
+}

@@ -1,0 +1,9 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoTrimLine
+    {
+        Invalid = -1,
+        NoLine = 0,
+        Hairline = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoUserInterfaceMode
+    {
+        Standard,
+        Advanced
+    }
+}

@@ -1,0 +1,8 @@
+namespace De.Lantavo.Common.Model
+{
+    public interface ILantavoLocalizedDisplayNameReadOnly
+    {
+        string LocalizationKey { get; }
+        string DisplayName { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpApplicationMode
+    {
+        None,
+        Print,
+        Copy,
+        Scan,
+        Rename
+    }
+}

@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpClusterMode
+    {
+        Balanced,
+
+        Smooth,
+
+        Tones,
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpConnectionTestState
+    {
+        Unknown,
+        Succeeded,
+        Failed,
+        InProgress
+    }
+}

@@ -1,0 +1,15 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpFilterChainColorSpace
+    {
+        Rgb,
+
+        Cmyk,
+
+        Lab,
+
+        Gray,
+
+        BlackWhite,
+    }
+}

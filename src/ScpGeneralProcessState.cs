@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpGeneralProcessState
+    {
+        None,
+        InProgress,
+        Done,
+        Error,
+    }
+}

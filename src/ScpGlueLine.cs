@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpGlueLine
+    {
+        NoLines,
+        ByWidth,
+        ByHeight,
+        Both,
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpHpglRtlRasterMode
+    {
+        None,
+        Coarse,
+        Medium,
+        Fine,
+    }
+}

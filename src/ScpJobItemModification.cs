@@ -1,0 +1,13 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpJobItemModification
+    {
+        HoldJob,
+        ReleaseJob,
+        DeleteJob,
+        RestartCompletely,
+        RestartOnlyUndone,
+        RemoveFromPendingQueue,
+        RemoveFromPendingQueueWithoutDeletion,
+    }
+}

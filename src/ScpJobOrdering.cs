@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpJobOrdering
+    {
+        Undefined,
+        Standard,
+        Reverse,
+        FirstPageOnTop,
+        LastPageOnTop,
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpJobQueueingMode
+    {
+        Unknown,
+        QueueInPrinter,
+        PrintOnlyCompleteJobs,
+        PrintEverythingPrintable,
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpKipScanOriginalType
+    {
+        Unknown,
+        Line,
+        LinePhoto,
+        Photo,
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpLocalFileTransmissionMode
+    {
+        Unknown,
+        UseOriginalLocation,
+        Copy,
+        Upload,
+    }
+}

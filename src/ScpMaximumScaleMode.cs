@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpMaximumScaleMode
+    {
+        Unknown,
+        LongEdgeToMaximumWidth,
+        ShortEdgeToMaximumWidth,
+        KeepOrientation,
+    }
+}

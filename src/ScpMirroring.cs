@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpMirroring
+    {
+        Unknown,
+        MirrorNo,
+        MirrorYAxis,
+        Undefined,
+        Invalid,
+    }
+}

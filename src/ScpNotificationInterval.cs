@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpNotificationInterval
+    {
+        Unknown,
+        Monthly,
+        Weekly,
+        Biweekly,
+        Daily
+    }
+}

@@ -1,0 +1,13 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpPanelMode
+    {
+        Unknown,
+        NoPaneling,
+        BySize,
+        ByCount,
+        Individual,
+        AutomaticByCount,
+        AutomaticBySize
+    }
+}

@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpPendingJobPriority
+    {
+        Unknown,
+        Low,
+        Normal,
+        High,
+        Urgent
+    }
+}

@@ -1,0 +1,9 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpSnmpAuthenticationAlgorithm
+    {
+        Unknown,
+        MD5,
+        SHA
+    }
+}

@@ -1,0 +1,14 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpTileSlotContentSize
+    {
+        Unknown,
+        XXS,
+        XS,
+        S,
+        M,
+        L,
+        XL,
+        XXL,
+    }
+}

@@ -1,0 +1,12 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpToner
+    {
+        Unknown,
+        Normal,
+        Draft,
+        Toner4,
+        Toner5,
+        Toner6,
+    }
+}
