@@ -15,7 +15,7 @@ namespace De.Lantavo.Common {
     /// <summary>
     /// The collection of printers available.
     /// </summary>
-    public IEnumerable<LantavoPrinterInfo> Printers { get; private set; }
+    public IEnumerable<ScpPrinterInfo> Printers { get; private set; }
     #endregion
 
     #region Constructor
@@ -23,7 +23,7 @@ namespace De.Lantavo.Common {
     /// Create a <see cref="LantavoAvailablePrinterChangedEventArgs"/> instance.
     /// </summary>
     /// <param name="printers">The collection of printers available.</param>
-    public LantavoAvailablePrinterChangedEventArgs(IEnumerable<LantavoPrinterInfo> printers) {
+    public LantavoAvailablePrinterChangedEventArgs(IEnumerable<ScpPrinterInfo> printers) {
       // The sequence is stored without copying and null is accepted. A lazy sequence is evaluated
       // again each time Printers is enumerated.
       Printers = printers;

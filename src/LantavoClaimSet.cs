@@ -52,7 +52,7 @@ namespace De.Lantavo.Common {
     /// Returns the enumerator.
     /// </summary>
     /// <returns>The enumerator over the claims.</returns>
-    public IEnumerator<LantavoClaim> GetEnumerator() {
+    public virtual IEnumerator<LantavoClaim> GetEnumerator() {
       return Claims.GetEnumerator();
     }
 

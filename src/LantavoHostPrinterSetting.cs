@@ -40,7 +40,7 @@ namespace De.Lantavo.Common
         private double _masterTrailPrint;
 
         public const string MediaZoomPropertyName = "MediaZoom";
-        private ObservableCollection<LantavoMediaZoom> _mediaZoom;
+        private ObservableCollection<ScpMediaZoom> _mediaZoom;
 
         public const string QueueingModePropertyName = "QueueingMode";
         private LantavoJobQueueingMode _queueingMode;
@@ -162,7 +162,7 @@ namespace De.Lantavo.Common
         }
 
         [DataMember()]
-        public ObservableCollection<LantavoMediaZoom> MediaZoom
+        public ObservableCollection<ScpMediaZoom> MediaZoom
         {
             get
             {
@@ -241,7 +241,7 @@ namespace De.Lantavo.Common
         /// </summary>
         public LantavoHostPrinterSetting()
         {
-            this.MediaZoom = new ObservableCollection<LantavoMediaZoom>();
+            this.MediaZoom = new ObservableCollection<ScpMediaZoom>();
 
             this.MaximumImageLengthBehavior = LantavoMaximumImageLengthBehavior.HoldPrint;
             this.QueueingMode = LantavoJobQueueingMode.QueueInPrinter;

@@ -26,7 +26,7 @@ namespace De.Lantavo.Common
     /// </summary>
     [DataContract]
     [KnownType(typeof(LantavoMailboxObject))]
-    public class LantavoMailboxInfo : LantavoListEntry<LantavoMailboxInfo, LantavoMailboxInfoIconKey>
+    public class LantavoMailboxInfo : LantavoListEntry<LantavoMailboxInfo, ScpMailboxInfoIconKey>
     {
         /// <summary>
         /// These strings are the names passed to OnPropertyChanged, so listeners can compare

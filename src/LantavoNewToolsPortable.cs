@@ -513,7 +513,7 @@ namespace De.Lantavo.Common
 			throw new ArgumentException(ExceptionFormat("The body of '{0}' is not a MemberExpression or MethodCallExpression.", "expression"), "expression");
 		}
 
-		public static string ExceptionFormat(string format, params object[] args)
+		public static string ExceptionFormat(this string format, params object[] args)
 		{
 			return GuardedFormat(CultureInfo.InvariantCulture, format, args);
 		}
@@ -3050,9 +3050,9 @@ namespace De.Lantavo.Common
 		/// </summary>
 		/// <param name="slimReaderWriterLock">Specifies the reader-writer lock used by the wrapper instance.</param>
 		/// <param name="mode">Specifies the mode of the lock to enter.</param>
-		public static LantavoReaderWriterLockSlimBasicWrapper EnteredLockWrapper(this ReaderWriterLockSlim slimReaderWriterLock, LantavoReaderWriterLockSlimMode mode)
+		public static ScpReaderWriterLockSlimBasicWrapper EnteredLockWrapper(this ReaderWriterLockSlim slimReaderWriterLock, ScpReaderWriterLockSlimMode mode)
 		{
-			return LantavoReaderWriterLockSlimBasicWrapper.CreateEnteredLockWrapper(slimReaderWriterLock, mode);
+			return ScpReaderWriterLockSlimBasicWrapper.CreateEnteredLockWrapper(slimReaderWriterLock, mode);
 		}
 
 		#endregion Locking

@@ -223,10 +223,10 @@ namespace De.Lantavo.Common {
 				if (value != null) {
 					var encrypted = MasterSecretEncryptionProvider.Encrypt(value);
 
-					var newPasswordPublicKey = encrypted.CertificateBase64;
-					var newPasswordEncrypted = encrypted.EncryptedString;
-					var newPasswordSalt = encrypted.Salt;
-					var newPasswordNonce = encrypted.Nonce;
+					var newPasswordPublicKey = encrypted.publicDHKey;
+					var newPasswordEncrypted = encrypted.encryptedText;
+					var newPasswordSalt = encrypted.salt;
+					var newPasswordNonce = encrypted.nonce;
 
 					// Byte arrays are compared by reference here, so new salt or nonce arrays from
 					// the provider count as a change even when their contents are equal.

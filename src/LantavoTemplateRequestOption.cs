@@ -26,7 +26,7 @@ namespace De.Lantavo.Common
         /// <see cref="TemplateId"/> should be used in.
         /// </summary>
         [DataMember]
-        public LantavoJobTypes JobType { get; set; }
+        public ScpJobTypes JobType { get; set; }
         
         /// <summary>
         /// Whether a working template should be built for this request.

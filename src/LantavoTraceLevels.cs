@@ -5,6 +5,7 @@ namespace De.Lantavo.Common
     [Flags]
     public enum LantavoTraceLevels
     {
+        Zero = 0,
         Exception = 1,
         Error = 2,
         Warning = 4,

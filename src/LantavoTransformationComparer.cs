@@ -65,7 +65,12 @@ namespace De.Lantavo.Common
         {
             // The projection runs once per argument on every call, so its cost and any exception
             // it throws surface here. With an Id projection, two targets whose Id is 7 are equal
-            // even if every other field differs.
+            // even if every other field differs. A null is equal only to null.
+            if ((x == null) || (y == null))
+            {
+                return (x == null) && (y == null);
+            }
+
             return this._comparer.Equals(this._transformation(x), this._transformation(y));
         }
 
@@ -77,7 +82,12 @@ namespace De.Lantavo.Common
         public int GetHashCode(TValue obj)
         {
             // Hashing the same key that Equals compares keeps the hash contract: equal keys give
-            // equal hash codes.
+            // equal hash codes. Null hashes to 0.
+            if (obj == null)
+            {
+                return 0;
+            }
+
             return this._comparer.GetHashCode(this._transformation(obj));
         }
     }

@@ -9,7 +9,6 @@
  * DomainPassword is serialized like any other DataMember.
  */
 using De.Lantavo.Common.Crypto;
-using LantavoControls.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;

@@ -9,7 +9,6 @@
  */
 using System;
 using System.ServiceModel;
-using SCP.Tracing;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 
@@ -68,22 +67,22 @@ namespace De.Lantavo.Common
 
         protected void OnOpened(EventArgs e)
         {
-            ScpNewToolsPortable.Raise(Opened, this, e);
+            LantavoNewToolsPortable.Raise(Opened, this, e);
         }
 
         protected void OnClosing(EventArgs e)
         {
-            ScpNewToolsPortable.Raise(Closing, this, e);
+            LantavoNewToolsPortable.Raise(Closing, this, e);
         }
 
         protected void OnClosed(EventArgs e)
         {
-            ScpNewToolsPortable.Raise(Closed, this, e);
+            LantavoNewToolsPortable.Raise(Closed, this, e);
         }
 
         protected void OnFaulted(EventArgs e)
         {
-            ScpNewToolsPortable.Raise(Faulted, this, e);
+            LantavoNewToolsPortable.Raise(Faulted, this, e);
         }
 
         /// <summary>
@@ -94,7 +93,7 @@ namespace De.Lantavo.Common
             CommunicationState state,
             string additionalText)
         {
-            ScpTracer.TraceInfo(
+            LantavoTracer.TraceInfo(
                 "CommunicationObject '{1}' transitioned into {0} state. {2}",
                 state,
                 SessionId ?? "<null>",
@@ -163,7 +162,7 @@ namespace De.Lantavo.Common
                     throw new CommunicationException();
 
                 default:
-                    ScpTracer.TraceThisCannotHappen(
+                    LantavoTracer.TraceThisCannotHappen(
                         "Unhandled {0} {1}.",
                         nameof(CommunicationState),
                         _state);
@@ -205,7 +204,7 @@ namespace De.Lantavo.Common
                     throw new CommunicationObjectFaultedException();
 
                 default:
-                    ScpTracer.TraceThisCannotHappen(
+                    LantavoTracer.TraceThisCannotHappen(
                         "Unhandled {0} {1}.",
                         nameof(CommunicationState),
                         _state);
@@ -324,7 +323,7 @@ namespace De.Lantavo.Common
             // missing one.
             if (_communicationObject is IContextChannel contextChannel)
             {
-                additionalText = ScpTracer.Format(
+                additionalText = LantavoTracer.Format(
                                     "Context: '{0}'\\'{1}'.",
                                     contextChannel.SessionId ?? "<null>",
                                     contextChannel.OutputSession?.Id ?? "<null>");

@@ -27,7 +27,7 @@ namespace De.Lantavo.Common
 
             if (!valid)
             {
-                ScpTracer.TraceWarning($"DateTime is invalid: current time={now}, time stamp={dateTime} - [{MIN_TIMESPAN}..{diff}..{MAX_TIMESPAN}]");
+                LantavoTracer.TraceWarning($"DateTime is invalid: current time={now}, time stamp={dateTime} - [{MIN_TIMESPAN}..{diff}..{MAX_TIMESPAN}]");
             }
 
             return valid;
@@ -48,7 +48,7 @@ namespace De.Lantavo.Common
 
             if (!valid)
             {
-                ScpTracer.TraceWarning($"DateTime is invalid: current time={now}, time stamp={dateTime} - [{minTimeSpan}..{diff}..{maxTimeSpan}]");
+                LantavoTracer.TraceWarning($"DateTime is invalid: current time={now}, time stamp={dateTime} - [{minTimeSpan}..{diff}..{maxTimeSpan}]");
             }
 
             return valid;

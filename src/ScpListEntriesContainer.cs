@@ -37,7 +37,7 @@ namespace De.Lantavo.Common
         /// Gets a list of SCP entries.
         /// </summary>
         [DataMember]
-        public IList<IScpListEntry> Entries { get; private set; } = new List<IScpListEntry>();
+        public IList<ILantavoListEntry> Entries { get; private set; } = new List<ILantavoListEntry>();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ScpListEntriesContainer"/> class.
@@ -96,14 +96,14 @@ namespace De.Lantavo.Common
         /// Adds the specified list entries to this list.
         /// </summary>
         /// <param name="listEntries">A sequence of list entries.</param>
-        public void Add(IEnumerable<IScpListEntry> listEntries)
+        public void Add(IEnumerable<ILantavoListEntry> listEntries)
         {
             if (listEntries == null)
             {
                 throw new ArgumentNullException(nameof(listEntries));
             }
 
-            foreach (IScpListEntry item in listEntries)
+            foreach (ILantavoListEntry item in listEntries)
             {
                 this.Entries.Add(item);
             }
@@ -113,7 +113,7 @@ namespace De.Lantavo.Common
         /// Adds the specified list entry to this list.
         /// </summary>
         /// <param name="item">The item to be added.</param>
-        public void Add(IScpListEntry item)
+        public void Add(ILantavoListEntry item)
         {
             if (item == null)
             {
@@ -132,7 +132,7 @@ namespace De.Lantavo.Common
         /// </remarks>
         public void ResetIds()
         {
-            foreach (IScpListEntry entry in this.Entries)
+            foreach (ILantavoListEntry entry in this.Entries)
             {
                 entry.Id = 0;
             }

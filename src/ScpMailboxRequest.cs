@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 
 namespace De.Lantavo.Common
 {
-    public enum ScpMailboxRequestType
+    public enum LantavoMailboxRequestType
     {
         None,
         GetRoot,
@@ -19,7 +19,7 @@ namespace De.Lantavo.Common
     }
 
     [Flags]
-    public enum ScpMailboxSetupFields
+    public enum LantavoMailboxSetupFields
     {
         Url = 1 << 0,
         PortNumber = 1 << 1,
@@ -39,14 +39,14 @@ namespace De.Lantavo.Common
 
     [Flags]
     [DataContract]
-    public enum ScpMailboxStatus
+    public enum LantavoMailboxStatus
     {
         [EnumMember] None = 0,
         [EnumMember] Busy = 1 << 0,
         [EnumMember] Authenticated = 1 << 1,
     }
     
-    public enum ScpMailboxConnectionState
+    public enum LantavoMailboxConnectionState
     {
         Unknown,
         ConnectionTestSuccessful,
@@ -54,7 +54,7 @@ namespace De.Lantavo.Common
         ConnectionTestPending,
     }
 
-    public enum ScpMailboxExceptionType
+    public enum LantavoMailboxExceptionType
     {
         Unknown,
         FinishAuthenticationFailed,

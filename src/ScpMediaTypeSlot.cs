@@ -9,7 +9,7 @@ namespace De.Lantavo.Common {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/ScpXml.xsd")]
     [System.Runtime.Serialization.DataContractAttribute(Name = "ScpMediaTypeSlot", Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public class ScpMediaTypeSlot : De.Lantavo.Common.Model.IScpLocalizedDisplayName, Model.IScpLocalizedDisplayNameReadOnly, System.ComponentModel.INotifyPropertyChanged {
+    public class ScpMediaTypeSlot : De.Lantavo.Common.Model.ILantavoLocalizedDisplayName, Model.ILantavoLocalizedDisplayNameReadOnly, System.ComponentModel.INotifyPropertyChanged {
         
         private ushort _slot;
         

@@ -14,7 +14,7 @@ namespace De.Lantavo.Common {
     [System.Xml.Serialization.XmlRootAttribute("Slots", Namespace="http://tempuri.org/ScpXml.xsd", IsNullable=false)]
     public class ScpMediaTypeSlots : System.ComponentModel.INotifyPropertyChanged {
 
-        private ScpHeader _scpHeader;
+        private LantavoHeader _scpHeader;
 
         private System.Collections.ObjectModel.ObservableCollection<ScpMediaTypeSlot> _entry;
 
@@ -53,12 +53,12 @@ namespace De.Lantavo.Common {
         
         /// <remarks/>
         public ScpMediaTypeSlots() {
-            this._scpHeader = new ScpHeader();
+            this._scpHeader = new LantavoHeader();
         }
         
         /// <remarks/>
         [System.Runtime.Serialization.DataMember()]
-        public ScpHeader ScpHeader {
+        public LantavoHeader LantavoHeader {
             get {
                 return this._scpHeader;
             }

@@ -39,7 +39,7 @@ namespace De.Lantavo.Common
 		{
 			if (Mode != ScpReaderWriterLockSlimMode.Upgradeable)
 			{
-				throw new InvalidOperationException(ScpNewToolsPortable.ExceptionFormat("The old mode is '{0}' but must be '{1}'.", Mode, ScpReaderWriterLockSlimMode.Upgradeable));
+				throw new InvalidOperationException(LantavoNewToolsPortable.ExceptionFormat("The old mode is '{0}' but must be '{1}'.", Mode, ScpReaderWriterLockSlimMode.Upgradeable));
 			}
 			Enter(ScpReaderWriterLockSlimMode.Read);
 			Exit(Mode);
@@ -50,7 +50,7 @@ namespace De.Lantavo.Common
 		{
 			if (Mode != ScpReaderWriterLockSlimMode.Upgradeable)
 			{
-				throw new InvalidOperationException(ScpNewToolsPortable.ExceptionFormat("The old mode is '{0}' but must be '{1}'.", Mode, ScpReaderWriterLockSlimMode.Upgradeable));
+				throw new InvalidOperationException(LantavoNewToolsPortable.ExceptionFormat("The old mode is '{0}' but must be '{1}'.", Mode, ScpReaderWriterLockSlimMode.Upgradeable));
 			}
 			Enter(ScpReaderWriterLockSlimMode.Write);
 			Exit(Mode);
@@ -101,13 +101,13 @@ namespace De.Lantavo.Common
 						_slimReaderWriterLock.EnterWriteLock();
 						break;
 					default:
-						ScpTracer.TraceThisCannotHappen("Cannot enter {1} in illegal mode '{0}'.", mode, _slimReaderWriterLock.GetType().Name);
+						LantavoTracer.TraceThisCannotHappen("Cannot enter {1} in illegal mode '{0}'.", mode, _slimReaderWriterLock.GetType().Name);
 						break;
 				}
 			}
 			catch (LockRecursionException ex)
 			{
-				throw new LockRecursionException(ScpNewToolsPortable.ExceptionFormat("{1} for mode '{0}'. (See inner exception.)", mode, ex.GetType().Name), ex);
+				throw new LockRecursionException(LantavoNewToolsPortable.ExceptionFormat("{1} for mode '{0}'. (See inner exception.)", mode, ex.GetType().Name), ex);
 			}
 			catch (ObjectDisposedException ex)
 			{
@@ -131,13 +131,13 @@ namespace De.Lantavo.Common
 						_slimReaderWriterLock.ExitWriteLock();
 						break;
 					default:
-						ScpTracer.TraceThisCannotHappen("Cannot exit {1} from illegal mode '{0}'.", mode, _slimReaderWriterLock.GetType().Name);
+						LantavoTracer.TraceThisCannotHappen("Cannot exit {1} from illegal mode '{0}'.", mode, _slimReaderWriterLock.GetType().Name);
 						break;
 				}
 			}
 			catch (SynchronizationLockException ex)
 			{
-				throw new SynchronizationLockException(ScpNewToolsPortable.ExceptionFormat("{1} for mode '{0}'. (See inner exception.)", mode, ex.GetType().Name), ex);
+				throw new SynchronizationLockException(LantavoNewToolsPortable.ExceptionFormat("{1} for mode '{0}'. (See inner exception.)", mode, ex.GetType().Name), ex);
 			}
 		}
 

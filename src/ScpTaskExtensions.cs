@@ -219,7 +219,7 @@ namespace De.Lantavo.Common
 					}
 					catch (Exception ex)
 					{
-						ScpTracer.TraceException(ex, "Thrown by the result handler for the {0} task which is not waited for.", taskName);
+						LantavoTracer.TraceException(ex, "Thrown by the result handler for the {0} task which is not waited for.", taskName);
 					}
 				}
 			}
@@ -229,7 +229,7 @@ namespace De.Lantavo.Common
 
 				if (traceMessageOnly != null)
 				{
-					ScpTracer.TraceExceptionOrWarning<TaskCanceledException>(exception, traceMessageOnly.Value, true, "Thrown by the {0} task which is not waited for.", taskName);
+					LantavoTracer.TraceExceptionOrWarning<TaskCanceledException>(exception, traceMessageOnly.Value, true, "Thrown by the {0} task which is not waited for.", taskName);
 				}
 
 				#endregion
@@ -244,7 +244,7 @@ namespace De.Lantavo.Common
 					}
 					catch (Exception ex)
 					{
-						ScpTracer.TraceException(ex, "Thrown by the exception handler for the {0} task which is not waited for.", taskName);
+						LantavoTracer.TraceException(ex, "Thrown by the exception handler for the {0} task which is not waited for.", taskName);
 					}
 				}
 
@@ -259,7 +259,7 @@ namespace De.Lantavo.Common
 				}
 				catch (Exception ex)
 				{
-					ScpTracer.TraceException(ex, "Thrown by the final handler for the {0} task which is not waited for.", taskName);
+					LantavoTracer.TraceException(ex, "Thrown by the final handler for the {0} task which is not waited for.", taskName);
 				}
 			}
 		}

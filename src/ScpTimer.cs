@@ -308,13 +308,13 @@ namespace De.Lantavo.Common
 		{
 			if (_traceDebugInfo)
 			{
-				ScpTracer.TraceDebug($"{Name}: {issue}", parameters);
+				LantavoTracer.TraceDebug($"{Name}: {issue}", parameters);
 			}
 		}
 
 		private void TraceException(Exception exception)
 		{
-			ScpTracer.TraceException($"{Name}: {exception.MessageAndType()}");
+			LantavoTracer.TraceException($"{Name}: {exception.MessageAndType()}");
 		}
 
 		public override string ToString()

@@ -185,7 +185,7 @@ namespace De.Lantavo.Common
 		/// <param name="issue">Issue to trace.</param>
 		/// <param name="parameters">Optional parameters to issue.</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void TraceException(Exception ex, string issue, params object[] parameters) { TraceLines(1, LantavoTraceLevels.Exception, ex, issue, parameters); }
+		public static void TraceException(this Exception ex, string issue, params object[] parameters) { TraceLines(1, LantavoTraceLevels.Exception, ex, issue, parameters); }
 		/// <param name="ex">Exception to trace.</param>
 		/// <param name="issueLines">Issue to trace.</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -193,7 +193,7 @@ namespace De.Lantavo.Common
 
 		/// <param name="ex">Exception to trace.</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void TraceException(Exception ex) { TraceLines(1, LantavoTraceLevels.Exception, ex); }
+		public static void TraceException(this Exception ex) { TraceLines(1, LantavoTraceLevels.Exception, ex); }
 
 		/// <param name="level">Trace level.</param>
 		/// <param name="ex">Exception to trace.</param>

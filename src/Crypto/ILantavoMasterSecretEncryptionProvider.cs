@@ -21,7 +21,7 @@ namespace De.Lantavo.Common.Crypto
         /// salt: containing the 8 byte salt (binary data),
         /// nonce: containing the 32 byte nonce (binary data).
         /// </returns>
-        (string encryptedText, string publicDHKey, byte[] salt, byte[] nonce) Encrypt(string plaintext);
+        (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) Encrypt(string plaintext);
 
         /// <summary>
         /// Encrypts the given <paramref name="plaintext"/> using the receiver's 
@@ -36,7 +36,7 @@ namespace De.Lantavo.Common.Crypto
         /// salt: containing the 8 byte salt (binary data),
         /// nonce: containing the 32 byte nonce (binary data).
         /// </returns>
-        (string encryptedText, string publicDHKey, byte[] salt, byte[] nonce) EncryptWithSessionSalt(string plaintext);
+        (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) EncryptWithSessionSalt(string plaintext);
 
         /// <summary>
         /// Encrypts the given <paramref name="plaintext"/> using the receiver's 
@@ -50,6 +50,6 @@ namespace De.Lantavo.Common.Crypto
         /// publicDHKey: contains the corresponding dh public key of private key, <see cref="ILantavoMasterSecretEncryptionProvider.PublicServerMasterKey"/>
         /// and nonce: containing the 32 byte nonce (binary data).
         /// </returns>
-        (string encryptedText, string publicDHKey, byte[] salt, byte[] nonce) Encrypt(string plaintext, byte[] salt);
+        (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) Encrypt(string plaintext, byte[] salt);
     }
 }

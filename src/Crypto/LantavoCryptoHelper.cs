@@ -8,8 +8,7 @@ namespace De.Lantavo.Common.Crypto
   using System.Security.Cryptography;
   using System.Text;
 
-  using Traces;
-
+  
   /// <summary>
   /// static methods for crypting
   /// </summary>

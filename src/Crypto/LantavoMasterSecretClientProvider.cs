@@ -26,7 +26,7 @@ namespace De.Lantavo.Common.Crypto
             this.PublicServerMasterKey = key ?? throw new ArgumentNullException("key");
         }
 
-        public (string encryptedString, string publicClientDHKey, byte[] salt, byte[] nonce) Encrypt(string plaintext)
+        public (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) Encrypt(string plaintext)
         {
             if (plaintext == null)
             {
@@ -37,7 +37,7 @@ namespace De.Lantavo.Common.Crypto
             return this.Encrypt(plaintext, salt);
         }
 
-        public (string encryptedString, string publicClientDHKey, byte[] salt, byte[] nonce) EncryptWithSessionSalt(string plaintext)
+        public (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) EncryptWithSessionSalt(string plaintext)
         {
             if (plaintext == null)
             {
@@ -46,7 +46,7 @@ namespace De.Lantavo.Common.Crypto
             return this.Encrypt(plaintext, this._sessionSaltProvider.GetActualSalt());
         }
 
-        public (string encryptedString, string publicClientDHKey, byte[] salt, byte[] nonce) Encrypt(string plaintext, byte[] salt)
+        public (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) Encrypt(string plaintext, byte[] salt)
         {
             if (plaintext == null)
             {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Security;
+using De.Lantavo.Exceptions;
 
 // ReSharper disable CheckNamespace
 namespace De.Lantavo.Common.FileSystem

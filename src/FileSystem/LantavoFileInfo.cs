@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Security;
+using De.Lantavo.Exceptions;
 
 // ReSharper disable CheckNamespace
 namespace De.Lantavo.Common.FileSystem

@@ -46,7 +46,7 @@ namespace De.Lantavo.Common.Model
         }
         private LantavoInstallInfoBidi _installed;
         
-        private LantavoHardwareProductInfo _productInfo;
+        private ScpHardwareProductInfo _productInfo;
         
         private LantavoSizeTupleBidi _maximumSize;
         
@@ -58,14 +58,14 @@ namespace De.Lantavo.Common.Model
 
         private string _displayName;
 
-        private LantavoExitTrayLocation _location;
+        private ScpExitTrayLocation _location;
 
         public LantavoExitTray() {
             this._state = new LantavoExitTrayState();
             this._maximumSize = new LantavoSizeTupleBidi();
             this._installed = new LantavoInstallInfoBidi();
             this._paperOrder = LantavoPaperOrder.Unknown;
-            this._location = LantavoExitTrayLocation.Default;
+            this._location = ScpExitTrayLocation.Default;
         }
         
         [DataMemberAttribute()]
@@ -88,7 +88,7 @@ namespace De.Lantavo.Common.Model
         }
         
         [DataMemberAttribute()]
-        public LantavoHardwareProductInfo ProductInfo {
+        public ScpHardwareProductInfo ProductInfo {
             get {
                 return this._productInfo;
             }
@@ -194,9 +194,9 @@ namespace De.Lantavo.Common.Model
         }
 
         [XmlAttributeAttribute()]
-        [DefaultValueAttribute(LantavoExitTrayLocation.Default)]
+        [DefaultValueAttribute(ScpExitTrayLocation.Default)]
         [DataMemberAttribute()]
-        public LantavoExitTrayLocation Location {
+        public ScpExitTrayLocation Location {
             get {
                 return this._location;
             }
@@ -329,11 +329,11 @@ namespace De.Lantavo.Common.Model
             }
             switch (Type)
             {
-                case LantavoFeederType.Roll:
+                case ScpFeederType.Roll:
                     ret = ret && value.CutType == LantavoMediaCutType.RollPaper;
                     break;
-                case LantavoFeederType.Sheet:
-                case LantavoFeederType.MultiSheet:
+                case ScpFeederType.Sheet:
+                case ScpFeederType.MultiSheet:
                     ret = ret && value.CutType == LantavoMediaCutType.CutPaper;
                     break;
                 default:
@@ -434,7 +434,7 @@ namespace De.Lantavo.Common.Model
             return "Type=" + Type.ToString() + ", State=(" + (this.State != null ? this.State.ToString() : "<n.a.>") + "), LoadedMedia=("+ (this.LoadedMedia != null ? this.LoadedMedia.ToString() : "<n.a.>") +")";
         }
 
-        private LantavoHardwareProductInfo _productInfo;
+        private ScpHardwareProductInfo _productInfo;
         
         private LantavoSizeTupleBidi _maximumSize;
         
@@ -452,7 +452,7 @@ namespace De.Lantavo.Common.Model
 
         private string _parameterName;
 
-        private LantavoFeederType _type;
+        private ScpFeederType _type;
 
         public LantavoFeeder() {
             this._installed = new LantavoInstallInfoBidi();
@@ -461,7 +461,7 @@ namespace De.Lantavo.Common.Model
         }
         
         [DataMemberAttribute()]
-        public LantavoHardwareProductInfo ProductInfo {
+        public ScpHardwareProductInfo ProductInfo {
             get {
                 return this._productInfo;
             }
@@ -630,7 +630,7 @@ namespace De.Lantavo.Common.Model
 
         [XmlAttributeAttribute()]
         [DataMemberAttribute()]
-        public LantavoFeederType Type {
+        public ScpFeederType Type {
             get {
                 return this._type;
             }
@@ -770,11 +770,11 @@ namespace De.Lantavo.Common.Model
     [XmlTypeAttribute(Namespace = "http://tempuri.org/LantavoXml.xsd")]
     [XmlIncludeAttribute(typeof(LantavoStacker))]
     [XmlIncludeAttribute(typeof(LantavoCutter))]
-    [XmlIncludeAttribute(typeof(LantavoFolder))]
+    [XmlIncludeAttribute(typeof(ScpFolder))]
     [DataContractAttribute(Name="LantavoFinishingDeviceBase", Namespace="http://tempuri.org/LantavoXml.xsd")]
     [KnownTypeAttribute(typeof(LantavoStacker))]
     [KnownTypeAttribute(typeof(LantavoCutter))]
-    [KnownTypeAttribute(typeof(LantavoFolder))]
+    [KnownTypeAttribute(typeof(ScpFolder))]
     public abstract class LantavoFinishingDeviceBase : object, INotifyPropertyChanged {
 
 
@@ -817,7 +817,7 @@ namespace De.Lantavo.Common.Model
         }
         private LantavoInstallInfoBidi _installed;
         
-        private LantavoHardwareProductInfo _productInfo;
+        private ScpHardwareProductInfo _productInfo;
         
         private LantavoFirmwareInfo _firmware;
         
@@ -827,18 +827,18 @@ namespace De.Lantavo.Common.Model
 
         private int _exitTray;
         
-        private LantavoFinishingDeviceState _state;
+        private ScpFinishingDeviceState _state;
         
         private string _displayName;
 
         private int _index;
 
         public LantavoFinishingDeviceBase() {
-            this._state = new LantavoFinishingDeviceState();
+            this._state = new ScpFinishingDeviceState();
             this._minimumSize = new LantavoSizeTupleBidi();
             this._maximumSize = new LantavoSizeTupleBidi();
             this._firmware = new LantavoFirmwareInfo();
-            this._productInfo = new LantavoHardwareProductInfo();
+            this._productInfo = new ScpHardwareProductInfo();
             this._installed = new LantavoInstallInfoBidi();
         }
         
@@ -862,7 +862,7 @@ namespace De.Lantavo.Common.Model
         }
         
         [DataMemberAttribute()]
-        public LantavoHardwareProductInfo ProductInfo {
+        public ScpHardwareProductInfo ProductInfo {
             get {
                 return this._productInfo;
             }
@@ -951,7 +951,7 @@ namespace De.Lantavo.Common.Model
         }
 
         [DataMemberAttribute()]
-        public LantavoFinishingDeviceState State {
+        public ScpFinishingDeviceState State {
             get {
                 return this._state;
             }
@@ -1023,14 +1023,14 @@ namespace De.Lantavo.Common.Model
     [DataContractAttribute(Name="LantavoFinishingDevices", Namespace="http://tempuri.org/LantavoXml.xsd")]
     public class LantavoFinishingDevices : object, INotifyPropertyChanged {
         
-        private LantavoFolder _folder;
+        private ScpFolder _folder;
         
         private LantavoCutter _cutter;
         
         private LantavoStacker _stacker;
         
         [DataMemberAttribute()]
-        public LantavoFolder Folder {
+        public ScpFolder Folder {
             get {
                 return this._folder;
             }

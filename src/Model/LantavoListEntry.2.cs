@@ -11,7 +11,7 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Runtime.Serialization;
-using static De.Lantavo.Common.Model.LantavoNewToolsPortable;
+using static De.Lantavo.Common.LantavoNewToolsPortable;
 
 namespace De.Lantavo.Common.Model {
   /// <summary>
@@ -443,11 +443,11 @@ namespace De.Lantavo.Common.Model {
     /// method does not intercept their change notifications.
     /// </summary>
     protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) {
-      Raise(PropertyChanged, this, e);
+      PropertyChanged.Raise(this, e);
     }
 
     protected void OnPropertyChanged(string propertyName) {
-      Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+      PropertyChanged.Raise(this, new PropertyChangedEventArgs(propertyName));
     }
     #endregion
   }

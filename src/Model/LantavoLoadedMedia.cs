@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using static De.Lantavo.Common.Model.LantavoNewToolsPortable;
+using static De.Lantavo.Common.LantavoNewToolsPortable;
 
 namespace De.Lantavo.Common.Model {
   [Serializable]
@@ -141,8 +141,8 @@ namespace De.Lantavo.Common.Model {
 
       //match to set
       var matching = mediaSizes.MediaSizes.FirstOrDefault(x =>
-        x.CutType == MediaSize.CutType && AlmostEquals(x.X, MediaSize.X, SizeMatchThreshold)
-                                       && (AlmostEquals(x.Y, MediaSize.Y, SizeMatchThreshold) || x.Y >= 99999));
+        x.CutType == MediaSize.CutType && x.X.AlmostEquals(MediaSize.X, SizeMatchThreshold)
+                                       && (x.Y.AlmostEquals(MediaSize.Y, SizeMatchThreshold) || x.Y >= 99999));
 
       if (matching == null) {
         MediaSize.Id = -1;

@@ -25,7 +25,7 @@ namespace De.Lantavo.Common.Model
         #region Fields
 
         private ObservableCollection<LantavoPrintMode> _printModes;
-        private LantavoColorantTypes _colorantTypes;
+        private ScpColorantTypes _colorantTypes;
 
         #endregion
 
@@ -129,7 +129,7 @@ namespace De.Lantavo.Common.Model
 
         [XmlAttribute]
         [DataMember]
-        public LantavoColorantTypes ColorantTypes
+        public ScpColorantTypes ColorantTypes
         {
             get
             {

@@ -350,7 +350,7 @@ namespace De.Lantavo.Common.Model
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/LantavoXml.xsd")]
     [System.Runtime.Serialization.DataContractAttribute(Name="LantavoMediaSize", Namespace="http://tempuri.org/LantavoXml.xsd")]
-    public class LantavoMediaSize : LantavoSizeTuple {
+    public class LantavoMediaSize : ScpSizeTuple {
         public const string IdPropertyName = "Id";
         public const int UndefinedMediaSizeId = -1;
         public const int NonUnitaryMediaSizeId = -2;

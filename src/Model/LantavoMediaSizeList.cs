@@ -126,11 +126,11 @@ namespace De.Lantavo.Common.Model
 		/// <param name="feeders">List of feeders.</param>
 		/// <param name="requestedFeederType">Feeder type may be also <see cref="LantavoFeederType.Any"/>.</param>
 		/// <returns>Covered media sizes.</returns>
-		public IEnumerable<LantavoMediaSize> PossibleMediaSizes(IEnumerable<LantavoFeeder> feeders, LantavoFeederType requestedFeederType)
+		public IEnumerable<LantavoMediaSize> PossibleMediaSizes(IEnumerable<LantavoFeeder> feeders, ScpFeederType requestedFeederType)
 		{
 			IEnumerable<LantavoFeeder> afeeders = feeders.Where(x => x.Installed.Installed);
 
-			if (requestedFeederType != LantavoFeederType.Any)
+			if (requestedFeederType != ScpFeederType.Any)
 			{
 				afeeders = afeeders.Where(x => x.Type == requestedFeederType);
 			}

@@ -14,7 +14,7 @@ using System.Runtime.Serialization;
 namespace De.Lantavo.Common.Model
 {
     [DataContract]
-    public class LantavoNotificationEntry : LantavoListEntry<LantavoNotificationEntry, LantavoNotificationEntryIconKey>
+    public class LantavoNotificationEntry : LantavoListEntry<LantavoNotificationEntry, ScpNotificationEntryIconKey>
     {
         public const string TextPropertyName = "Text";
         private string _text;

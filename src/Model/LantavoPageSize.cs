@@ -17,7 +17,7 @@ using System.ComponentModel.DataAnnotations;
 namespace De.Lantavo.Common.Model
 {
     [DataContract]
-    public class LantavoPageSize : LantavoListEntry<LantavoPageSize, LantavoPageSizeIconKey>, INotifyPropertyChanged
+    public class LantavoPageSize : LantavoListEntry<LantavoPageSize, ScpPageSizeIconKey>, INotifyPropertyChanged
     {
         #region Members
 

@@ -15,7 +15,7 @@ using System.ComponentModel.DataAnnotations;
 namespace De.Lantavo.Common.Model
 {
     [DataContract]
-    public class LantavoPageSizeGroup : LantavoListEntry<LantavoPageSizeGroup, LantavoPageSizeGroupIconKey>, INotifyPropertyChanged
+    public class LantavoPageSizeGroup : LantavoListEntry<LantavoPageSizeGroup, ScpPageSizeGroupIconKey>, INotifyPropertyChanged
     {
         /// <summary>
         /// Group id that LantavoPageSizeHelper.IsActiveVisibleGroup refuses, so sizes in this

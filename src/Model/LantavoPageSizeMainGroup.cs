@@ -15,7 +15,7 @@ using System.ComponentModel.DataAnnotations;
 namespace De.Lantavo.Common.Model
 {
     [DataContract]
-    public class LantavoPageSizeMainGroup : LantavoListEntry<LantavoPageSizeMainGroup, LantavoPageSizeMainGroupIconKey>
+    public class LantavoPageSizeMainGroup : LantavoListEntry<LantavoPageSizeMainGroup, ScpPageSizeMainGroupIconKey>
     {
         /// <summary>
         /// LantavoPageSizeGroupHelper.IsActiveVisibleGroup refuses groups whose MainGroupId equals

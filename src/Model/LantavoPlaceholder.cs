@@ -7,7 +7,7 @@ namespace De.Lantavo.Common.Model
     ///This represents a placeholder which is used within the Variable Printing module.
     /// </summary>
     [DataContract]
-    public class LantavoPlaceholder : LantavoListEntry<LantavoPlaceholder, LantavoPlaceholderIconKey>
+    public class LantavoPlaceholder : LantavoListEntry<LantavoPlaceholder, ScpPlaceholderIconKey>
     {
         /// <summary>
         /// The name of the Description property

@@ -124,7 +124,7 @@ namespace De.Lantavo.Common.Model
 		/// <returns>The print mode version.</returns>
 		/// <param name='settings'>Settings can be just basic settings or extended parameter of current job.</param>
 		/// <param name='meta'>Meta.</param>
-		public LantavoPrintModeVersion CalibratedPrintModeVersion(LantavoPrintModeVersion settings, LantavoPrintModeMetaInformation meta)
+		public LantavoPrintModeVersion CalibratedPrintModeVersion(LantavoPrintModeVersion settings, ScpPrintModeMetaInformation meta)
 		{
 			// Assure inputs
 			if (settings == null)

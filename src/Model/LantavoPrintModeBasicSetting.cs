@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using De.Lantavo.Util;
 
 namespace De.Lantavo.Common.Model
 {
@@ -36,7 +35,7 @@ namespace De.Lantavo.Common.Model
             this.BitsPerPlane = other.BitsPerPlane;
             this.ColorMixingMode = other.ColorMixingMode;
 
-            this.Planes.ClearAndAdd(other.Planes);
+            this.Planes.ReplaceCollection(other.Planes, true);
 
         }
 

@@ -126,7 +126,7 @@ namespace De.Lantavo.Common.Model
 		/// <returns><c>true</c>, if same calibration datum was used, <c>false</c> otherwise.</returns>
 		/// <param name="other">Other.</param>
 		/// <param name="meta">Metafile with all patterns.</param>
-		public bool CanUseSameCalibration(LantavoPrintModeVersion other, LantavoPrintModeMetaInformation meta)
+		public bool CanUseSameCalibration(LantavoPrintModeVersion other, ScpPrintModeMetaInformation meta)
 		{
 			LantavoPrintModeMetaInformationEntry matchingEntry;
 

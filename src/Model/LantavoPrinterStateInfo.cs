@@ -20,13 +20,13 @@ namespace De.Lantavo.Common.Model
     [DataContract(Name = "LantavoPrinterStateInfo", Namespace = "http://tempuri.org/LantavoXml.xsd")]
     public class LantavoPrinterStateInfo : object, System.ComponentModel.INotifyPropertyChanged {
         
-        private ObservableCollection<LantavoColorantCartridge> _colorantCartridges;
+        private ObservableCollection<ScpColorantCartridge> _colorantCartridges;
         
         private ObservableCollection<LantavoWasteCartridge> _wasteCartridges;
         
         private ObservableCollection<LantavoExtraCartridge> _extraCartridges;
         
-        private LantavoPrintHeads _printHeads;
+        private ScpPrintHeads _printHeads;
         
         private ObservableCollection<LantavoFeeder> _feeders;
         
@@ -38,13 +38,13 @@ namespace De.Lantavo.Common.Model
         
         private LantavoFirmwareInfo _firmware;
         
-        private LantavoHardwareProductInfo _productInfo;
+        private ScpHardwareProductInfo _productInfo;
 
         /// <remarks/>
-        private LantavoPrinterStateBidi _state;
+        private ScpPrinterStateBidi _state;
         
         /// <remarks/>
-        private LantavoBidiStateContainer _bidiState;
+        private ScpBidiStateContainer _bidiState;
         
         /// <remarks/>
         private LantavoPrinterStatePrinterSpecifics _printerSpecific;
@@ -278,7 +278,7 @@ namespace De.Lantavo.Common.Model
             return folder!= null && folder.Installed.Installed;
         }
 
-        public LantavoFolder Folder
+        public ScpFolder Folder
         {
             get { return this.FinishingDevices.Folder; }
         }
@@ -338,19 +338,19 @@ namespace De.Lantavo.Common.Model
         public LantavoPrinterStateInfo()
         {
             this._printerSpecific = new LantavoPrinterStatePrinterSpecifics();
-            this._bidiState = new LantavoBidiStateContainer();
-            this._state = new LantavoPrinterStateBidi();
+            this._bidiState = new ScpBidiStateContainer();
+            this._state = new ScpPrinterStateBidi();
             this._mediaSizes = new LantavoMediaSizeList();
             this._finishingDevices = new LantavoFinishingDevices();
             this._exitTray = new System.Collections.ObjectModel.ObservableCollection<LantavoExitTray>();
             this._feeders = new System.Collections.ObjectModel.ObservableCollection<LantavoFeeder>();
-            this._colorantCartridges = new System.Collections.ObjectModel.ObservableCollection<LantavoColorantCartridge>();
+            this._colorantCartridges = new System.Collections.ObjectModel.ObservableCollection<ScpColorantCartridge>();
         }
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ColorantCartridges")]
         [DataMember]
-        public ObservableCollection<LantavoColorantCartridge> ColorantCartridges {
+        public ObservableCollection<ScpColorantCartridge> ColorantCartridges {
             get {
                 return this._colorantCartridges;
             }
@@ -406,7 +406,7 @@ namespace De.Lantavo.Common.Model
         
         /// <remarks/>
         [DataMember]
-        public LantavoPrintHeads PrintHeads {
+        public ScpPrintHeads PrintHeads {
             get {
                 return this._printHeads;
             }
@@ -516,7 +516,7 @@ namespace De.Lantavo.Common.Model
         
         /// <remarks/>
         [DataMember]
-        public LantavoHardwareProductInfo ProductInfo {
+        public ScpHardwareProductInfo ProductInfo {
             get {
                 return this._productInfo;
             }
@@ -534,7 +534,7 @@ namespace De.Lantavo.Common.Model
 
         /// <remarks/>
         [DataMember]
-        public LantavoPrinterStateBidi State {
+        public ScpPrinterStateBidi State {
             get {
                 return this._state;
             }
@@ -552,7 +552,7 @@ namespace De.Lantavo.Common.Model
         
         /// <remarks/>
         [DataMember]
-        public LantavoBidiStateContainer BidiState {
+        public ScpBidiStateContainer BidiState {
             get {
                 return this._bidiState;
             }

@@ -29,10 +29,10 @@ namespace De.Lantavo.Common.Model
         private LantavoOpenApiCounters _counter;
         
         /// <remarks/>
-        private LantavoOpenApiSystemVersion _systemVersion;
+        private ScpOpenApiSystemVersion _systemVersion;
         
         /// <remarks/>
-        private LantavoOpenApiSetting _setting;
+        private ScpOpenApiSetting _setting;
         
         /// <remarks/>
         private LantavoOpenApiFolderInfo _folder;
@@ -144,8 +144,8 @@ namespace De.Lantavo.Common.Model
             this._minimumSizeRange = new LantavoLengthRangeBidi();
             this._feeder = new LantavoOpenApiFeederInfo();
             this._folder = new LantavoOpenApiFolderInfo();
-            this._setting = new LantavoOpenApiSetting();
-            this._systemVersion = new LantavoOpenApiSystemVersion();
+            this._setting = new ScpOpenApiSetting();
+            this._systemVersion = new ScpOpenApiSystemVersion();
             this._counter = new LantavoOpenApiCounters();
             this._status = new LantavoOpenApiMachineStatus();
         }
@@ -188,7 +188,7 @@ namespace De.Lantavo.Common.Model
         
         /// <remarks/>
         [DataMember]
-        public LantavoOpenApiSystemVersion SystemVersion {
+        public ScpOpenApiSystemVersion SystemVersion {
             get {
                 return this._systemVersion;
             }
@@ -206,7 +206,7 @@ namespace De.Lantavo.Common.Model
         
         /// <remarks/>
         [DataMember]
-        public LantavoOpenApiSetting Setting {
+        public ScpOpenApiSetting Setting {
             get {
                 return this._setting;
             }

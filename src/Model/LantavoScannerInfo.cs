@@ -31,9 +31,9 @@ namespace De.Lantavo.Common.Model {
 
 		private string _iccFile;
 
-		private LantavoSizeTuple _maximumSize;
+		private ScpSizeTuple _maximumSize;
 
-		private LantavoSizeTuple _minimumSize;
+		private ScpSizeTuple _minimumSize;
 
 		private string _widthList;
 
@@ -62,7 +62,7 @@ namespace De.Lantavo.Common.Model {
 		}
 		
 		public LantavoScannerInfo() {
-			this._maximumSize = new LantavoSizeTuple();
+			this._maximumSize = new ScpSizeTuple();
 			this._resolution = new LantavoScannerResolution();
 			this._scannerDescription = new LantavoScannerDescription();
 			this._lantavoHeader = new LantavoHeader();
@@ -200,7 +200,7 @@ namespace De.Lantavo.Common.Model {
 		
 		/// <remarks/>
 		[XmlElementAttribute(Order = 8)]
-		public LantavoSizeTuple MaximumSize {
+		public ScpSizeTuple MaximumSize {
 			get {
 				return this._maximumSize;
 			}
@@ -217,7 +217,7 @@ namespace De.Lantavo.Common.Model {
 		
 		/// <remarks/>
 		[XmlElementAttribute(Order = 9)]
-		public LantavoSizeTuple MinimumSize {
+		public ScpSizeTuple MinimumSize {
 			get {
 				return this._minimumSize;
 			}

@@ -15,7 +15,7 @@ namespace De.Lantavo.Common.Model {
 	[DesignerCategoryAttribute("code")]
 	[XmlTypeAttribute(Namespace = "http://tempuri.org/LantavoXml.xsd")]
 	[DataContractAttribute(Name = "LantavoSizeTupleBidi", Namespace = "http://tempuri.org/LantavoXml.xsd")]
-	public class LantavoSizeTupleBidi : LantavoSizeTuple {
+	public class LantavoSizeTupleBidi : ScpSizeTuple {
 
 		private LantavoUpdateMode _updateMode;
 

@@ -75,13 +75,13 @@ namespace De.Lantavo.Common.Model {
 		///     Gets the <see cref="LantavoPowerSaveSetting" />.
 		/// </summary>
 		[DataMember]
-		public LantavoPowerSaveSetting PowerSaveSetting { get; private set; }
+		public ScpPowerSaveSetting PowerSaveSetting { get; private set; }
 
 		/// <summary>
 		///     Gets the <see cref="LantavoDealerInfoSetting" />.
 		/// </summary>
 		[DataMember]
-		public LantavoDealerInfoSetting DealerInfoSetting { get; private set; }
+		public ScpDealerInfoSetting DealerInfoSetting { get; private set; }
 
 		/// <summary>
 		///     Gets the <see cref="LantavoSmtpSetting" />.
@@ -150,8 +150,8 @@ namespace De.Lantavo.Common.Model {
 			this.UseTransportSecurity = DEFAULT_USE_TRANSPORT_SECURITY;
 			// Every sub-setting gets an instance here, and Merge relies on them being present
 			// because it calls Merge on each one of this instance's sub-settings directly.
-			this.PowerSaveSetting = new LantavoPowerSaveSetting();
-			this.DealerInfoSetting = new LantavoDealerInfoSetting();
+			this.PowerSaveSetting = new ScpPowerSaveSetting();
+			this.DealerInfoSetting = new ScpDealerInfoSetting();
 			this.SmtpSetting = new LantavoSmtpSetting();
 			this.ScannerSetting = new LantavoSystemScannerSetting();
 			this.HostPrinterSetting = new LantavoHostPrinterSetting();

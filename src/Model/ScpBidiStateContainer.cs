@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
-using De.Lantavo.Common.Protocol;
 
 namespace De.Lantavo.Common.Model
 {
@@ -23,7 +22,7 @@ namespace De.Lantavo.Common.Model
 
 		private string _interfaceVersion;
 
-		private ScpUpdateMode _updateMode;
+		private LantavoUpdateMode _updateMode;
 
 		[DataMember]
 		public ScpBidiState State
@@ -64,9 +63,9 @@ namespace De.Lantavo.Common.Model
 
 		/// <remarks/>
 		[XmlAttribute]
-		[DefaultValue(ScpUpdateMode.Bidi)]
+		[DefaultValue(LantavoUpdateMode.Bidi)]
 		[DataMember]
-		public ScpUpdateMode UpdateMode
+		public LantavoUpdateMode UpdateMode
 		{
 			get
 			{
@@ -107,7 +106,7 @@ namespace De.Lantavo.Common.Model
 			return true;
 		}
 
-		public void Merge(ScpBidiStateContainer other, ScpUpdateMode updateMode)
+		public void Merge(ScpBidiStateContainer other, LantavoUpdateMode updateMode)
 		{
 			if (other == null)
 				throw new ArgumentNullException(nameof (other));
@@ -119,7 +118,7 @@ namespace De.Lantavo.Common.Model
 			}
 		}
 
-		public void ResetContent(ScpUpdateMode updateMode)
+		public void ResetContent(LantavoUpdateMode updateMode)
 		{
 			if (UpdateMode == updateMode)
 			{
@@ -130,7 +129,7 @@ namespace De.Lantavo.Common.Model
 
 		public ScpBidiStateContainer()
 		{
-			_updateMode = ScpUpdateMode.Bidi;
+			_updateMode = LantavoUpdateMode.Bidi;
 		}
 
 		public virtual void OnPropertyChanged(string propertyName)

@@ -5,12 +5,11 @@ using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
-using De.Lantavo.Common.Protocol;
 
 namespace De.Lantavo.Common.Model
 {
-	[XmlInclude(typeof(ScpExtraCartridge))]
-	[XmlInclude(typeof(ScpWasteCartridge))]
+	[XmlInclude(typeof(LantavoExtraCartridge))]
+	[XmlInclude(typeof(LantavoWasteCartridge))]
 	[XmlInclude(typeof(ScpColorantCartridge))]
 	[XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
 	[GeneratedCode("System.Xml", "4.7.3190.0")]
@@ -24,7 +23,7 @@ namespace De.Lantavo.Common.Model
 
 		private ScpCartridgeState _state;
 
-		private ScpInstallInfoBidi _installed;
+		private LantavoInstallInfoBidi _installed;
 
 		private ScpCartridgeLevel _level;
 
@@ -76,7 +75,7 @@ namespace De.Lantavo.Common.Model
 
 		/// <remarks/>
 		[DataMember]
-		public ScpInstallInfoBidi Installed
+		public LantavoInstallInfoBidi Installed
 		{
 			get
 			{
@@ -195,7 +194,7 @@ namespace De.Lantavo.Common.Model
 			return true;
 		}
 
-		public void Merge(ScpCartridgeBase other, ScpUpdateMode updateMode)
+		public void Merge(ScpCartridgeBase other, LantavoUpdateMode updateMode)
 		{
 			if (other == null)
 				throw new ArgumentNullException(nameof(other));
@@ -206,7 +205,7 @@ namespace De.Lantavo.Common.Model
 			State.Merge(other.State, updateMode);
 		}
 
-		public void ResetContent(ScpUpdateMode updateMode)
+		public void ResetContent(LantavoUpdateMode updateMode)
 		{
 			Installed?.ResetContent(updateMode);
 			ProductInfo?.ResetContent(updateMode);
@@ -217,7 +216,7 @@ namespace De.Lantavo.Common.Model
 		public ScpCartridgeBase()
 		{
 			_level = new ScpCartridgeLevel();
-			_installed = new ScpInstallInfoBidi();
+			_installed = new LantavoInstallInfoBidi();
 			_state = new ScpCartridgeState();
 			_productInfo = new ScpHardwareProductInfo();
 		}

@@ -2,7 +2,7 @@
  * Holds a dealer's contact details for a machine as a data contract whose property setters raise
  * PropertyChanged only when the stored value actually differs. Each setter passes its matching
  * name constant to OnPropertyChanged, which hands the sender and event arguments to
- * ScpNewToolsPortable.Raise. Merge copies every property from another instance through those same
+ * LantavoNewToolsPortable.Raise. Merge copies every property from another instance through those same
  * setters, so listeners are told about each field that changes. The constructor starts the string
  * fields empty, while the URL and logo stay null.
  */
@@ -188,12 +188,12 @@ namespace De.Lantavo.Common.Model
         /// </summary>
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {
-            ScpNewToolsPortable.Raise(PropertyChanged, this, e);
+            LantavoNewToolsPortable.Raise(PropertyChanged, this, e);
         }
 
         protected void OnPropertyChanged(string propertyName)
         {
-            ScpNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
         }
         #endregion
 

@@ -35,7 +35,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpDitheringPattern
+    public enum LantavoDitheringPattern
     {
         Unknown = 0,
 
@@ -63,7 +63,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpExitTrayErrors
+    public enum LantavoExitTrayErrors
     {
         Unknown = 0x01,
         PaperJam = 0x02,
@@ -108,7 +108,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpFeederErrors
+    public enum LantavoFeederErrors
     {
         Unknown = 0x01,
         Failure = 0x02,
@@ -133,6 +133,11 @@ namespace De.Lantavo.Common.Model
         Roll,
         Manual,
         Cassette,
+        Sheet,
+        MultiSheet,
+        NotSpecified,
+        Bin,
+        MultiLayerTray,
     }
 
     /// <summary>
@@ -141,12 +146,14 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpFeederUnit
+    public enum LantavoFeederUnit
     {
         Unknown,
         Millimeter,
         Sheets,
         Percentage,
+        Mm,
+        Meters,
     }
 
     /// <summary>
@@ -156,7 +163,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpFeederWarnings
+    public enum LantavoFeederWarnings
     {
         Unknown = 0x01,
         InfoMissing = 0x02,
@@ -213,7 +220,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpFolderOptions
+    public enum LantavoFolderOptions
     {
         Unknown = 0x01,
         CrossFolder = 0x02,
@@ -230,7 +237,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpGammaFunction
+    public enum LantavoGammaFunction
     {
         Unknown = 0,
         Standard,
@@ -245,7 +252,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3062.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpInstalled
+    public enum LantavoInstalled
     {
         Unknown = 0x01,
         Installed = 0x02,
@@ -271,7 +278,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpMediaCutType
+    public enum LantavoMediaCutType
     {
         Unknown = 0,
         RollPaper,
@@ -285,7 +292,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpMediaSizeGroup
+    public enum LantavoMediaSizeGroup
     {
         Unknown = 0x01,
         ANSI = 0x02,
@@ -325,8 +332,9 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpOpenApiCapableCounter
+    public enum LantavoOpenApiCapableCounter
     {
+        None = 0,
         Total = 0x01,
         CounterA = 0x02,
         CounterB = 0x04,
@@ -349,7 +357,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpOpenApiCapableExecuteFunction
+    public enum LantavoOpenApiCapableExecuteFunction
     {
         WarmSleep = 0x01,
         ColdSleep = 0x02,
@@ -384,7 +392,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpOpenApiFolderComponent
+    public enum LantavoOpenApiFolderComponent
     {
         None = 0x00,
         Unknown = 0x01,
@@ -404,8 +412,9 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpOpenApiFolderEmpty
+    public enum LantavoOpenApiFolderEmpty
     {
+        Off = 0x00,
         Unknown = 0x01,
         TabApplicator = 0x02,
     }
@@ -417,8 +426,9 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpOpenApiFolderFull
+    public enum LantavoOpenApiFolderFull
     {
+        Off = 0x00,
         Unknown = 0x01,
         CatchTray1 = 0x02,
         CatchTray2 = 0x04,
@@ -433,8 +443,9 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpOpenApiFolderOnline
+    public enum LantavoOpenApiFolderOnline
     {
+        Off = 0x00,
         Online = 0x01,
         Initializing = 0x02,
         Manual = 0x04,
@@ -465,7 +476,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpOpenApiPrintDensity
+    public enum LantavoOpenApiPrintDensity
     {
         Low = 0,
         MediumLight = 1,
@@ -481,7 +492,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpOpenApiSpecialFunction
+    public enum LantavoOpenApiSpecialFunction
     {
         TransferSubserveLamp = 0x01,
         OperationOfHighSpeed = 0x02,
@@ -503,7 +514,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpOverlapMethod
+    public enum LantavoOverlapMethod
     {
         Unknown = 0,
         Jane,
@@ -516,7 +527,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpPageDeliveryOrientation
+    public enum LantavoPageDeliveryOrientation
     {
         Unknown = 0,
         FaceUp,
@@ -529,7 +540,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpPaperOrder
+    public enum LantavoPaperOrder
     {
         Unknown = 0,
         FirstPageOnTop,
@@ -584,7 +595,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpPrintModeEditingLevel
+    public enum LantavoPrintModeEditingLevel
     {
         NotApplicable = 0,
         Hidden = 1,
@@ -743,7 +754,7 @@ namespace De.Lantavo.Common.Model
     [GeneratedCode("System.Xml", "4.7.3062.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
     [Flags]
-    public enum ScpScannerColorDepth
+    public enum LantavoScannerColorDepth
     {
         BlackAndWhite = 0x01,
         Grey = 0x02,
@@ -756,7 +767,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3062.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpScannerIconKey
+    public enum LantavoScannerIconKey
     {
         Unknown = 0,
         None,
@@ -771,7 +782,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpStackerType
+    public enum LantavoStackerType
     {
         Unknown,
         RemoveableBin,
@@ -786,7 +797,7 @@ namespace De.Lantavo.Common.Model
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.3190.0")]
     [XmlType(Namespace = "http://tempuri.org/ScpXml.xsd")]
-    public enum ScpUpdateMode
+    public enum LantavoUpdateMode
     {
         None,
         Fixed,

@@ -25,7 +25,7 @@ namespace De.Lantavo.Common.Model
 
         private System.Nullable<ScpExitTrayLocation> _inactiveExitTrays;
 
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         [DefaultValue(ScpExitTrayLocation.Default)]
@@ -85,9 +85,9 @@ namespace De.Lantavo.Common.Model
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [DefaultValue(ScpUpdateMode.Bidi)]
+        [DefaultValue(LantavoUpdateMode.Bidi)]
         [DataMember]
-        public ScpUpdateMode UpdateMode
+        public LantavoUpdateMode UpdateMode
         {
             get
             {
@@ -116,7 +116,7 @@ namespace De.Lantavo.Common.Model
         public ScpExitDefaults()
         {
             _default = ScpExitTrayLocation.Default;
-            _updateMode = ScpUpdateMode.Bidi;
+            _updateMode = LantavoUpdateMode.Bidi;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -24,7 +24,7 @@ namespace De.Lantavo.Common.Model {
     
         private ScpFinishingDeviceActivity _activities;
     
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
 
         #region Value Compare and Merge member functions
         public bool ValueEquals(ScpFinishingDeviceState other)
@@ -56,7 +56,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public void Merge(ScpFinishingDeviceState other, ScpUpdateMode updateMode)
+        public void Merge(ScpFinishingDeviceState other, LantavoUpdateMode updateMode)
         {
             if (other == null)
             {
@@ -69,7 +69,7 @@ namespace De.Lantavo.Common.Model {
             }
         }
 
-        public void ResetContent(ScpUpdateMode updateMode)
+        public void ResetContent(LantavoUpdateMode updateMode)
         {
             if (UpdateMode == updateMode)
             {
@@ -82,7 +82,7 @@ namespace De.Lantavo.Common.Model {
 
 
         public ScpFinishingDeviceState() {
-            this._updateMode = ScpUpdateMode.Bidi;
+            this._updateMode = LantavoUpdateMode.Bidi;
         }
         
         /// <remarks/>
@@ -115,9 +115,9 @@ namespace De.Lantavo.Common.Model {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(ScpUpdateMode.Bidi)]
+        [System.ComponentModel.DefaultValueAttribute(LantavoUpdateMode.Bidi)]
         [DataMember()]
-        public ScpUpdateMode UpdateMode {
+        public LantavoUpdateMode UpdateMode {
             get {
                 return this._updateMode;
             }

@@ -16,12 +16,12 @@ namespace De.Lantavo.Common.Model {
     [DataContract(Name = "ScpFolder", Namespace = "http://tempuri.org/ScpXml.xsd")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ScpFolderInputtray))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ScpFolderOutputbin))]
-    public class ScpFolder : ScpFinishingDeviceBase {
+    public class ScpFolder : LantavoFinishingDeviceBase {
     
-        private ScpFolderInfo _info;
+        private LantavoFolderInfo _info;
 
         #region Value Compare and Merge member functions
-        public override bool ValueEquals(ScpFinishingDeviceBase other)
+        public override bool ValueEquals(LantavoFinishingDeviceBase other)
         {
             return base.ValueEquals(other) && ValueEquals(other as ScpFolder);
         }
@@ -51,7 +51,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public override void Merge(ScpFinishingDeviceBase other, ScpUpdateMode updateMode)
+        public override void Merge(LantavoFinishingDeviceBase other, LantavoUpdateMode updateMode)
         {
             if (other == null)
             {
@@ -64,7 +64,7 @@ namespace De.Lantavo.Common.Model {
             }
         }
 
-        public override void ResetContent(ScpUpdateMode updateMode)
+        public override void ResetContent(LantavoUpdateMode updateMode)
         {
             base.ResetContent(updateMode);
             if (Info != null) {
@@ -76,12 +76,12 @@ namespace De.Lantavo.Common.Model {
 
 
         public ScpFolder() {
-            this._info = new ScpFolderInfo();
+            this._info = new LantavoFolderInfo();
         }
         
         /// <remarks/>
         [DataMember()]
-        public ScpFolderInfo Info {
+        public LantavoFolderInfo Info {
             get {
                 return this._info;
             }
@@ -100,3 +100,20 @@ namespace De.Lantavo.Common.Model {
 }
 
 #pragma warning restore 1591
+
+namespace De.Lantavo.Common.Model {
+
+    /// <summary>A folder that serves as input tray.</summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/ScpXml.xsd")]
+    [System.Runtime.Serialization.DataContract(Name = "ScpFolderInputtray", Namespace = "http://tempuri.org/ScpXml.xsd")]
+    public class ScpFolderInputtray : ScpFolder {
+    }
+
+    /// <summary>A folder that serves as output bin.</summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/ScpXml.xsd")]
+    [System.Runtime.Serialization.DataContract(Name = "ScpFolderOutputbin", Namespace = "http://tempuri.org/ScpXml.xsd")]
+    public class ScpFolderOutputbin : ScpFolder {
+    }
+}

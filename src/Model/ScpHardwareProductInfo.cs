@@ -29,7 +29,7 @@ namespace De.Lantavo.Common.Model {
     
         private string _serialNumber;
     
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
 
         #region Value Compare and Merge member functions
         public bool ValueEquals(ScpHardwareProductInfo other)
@@ -77,7 +77,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public void Merge(ScpHardwareProductInfo other, ScpUpdateMode updateMode)
+        public void Merge(ScpHardwareProductInfo other, LantavoUpdateMode updateMode)
         {
             if (other == null)
             {
@@ -94,7 +94,7 @@ namespace De.Lantavo.Common.Model {
             }
         }
 
-        public void ResetContent(ScpUpdateMode updateMode)
+        public void ResetContent(LantavoUpdateMode updateMode)
         {
             if (UpdateMode == updateMode)
             {
@@ -111,7 +111,7 @@ namespace De.Lantavo.Common.Model {
 
 
         public ScpHardwareProductInfo() {
-            this._updateMode = ScpUpdateMode.Bidi;
+            this._updateMode = LantavoUpdateMode.Bidi;
         }
         
         /// <remarks/>
@@ -236,9 +236,9 @@ namespace De.Lantavo.Common.Model {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(ScpUpdateMode.Bidi)]
+        [System.ComponentModel.DefaultValueAttribute(LantavoUpdateMode.Bidi)]
         [DataMember()]
-        public ScpUpdateMode UpdateMode {
+        public LantavoUpdateMode UpdateMode {
             get {
                 return this._updateMode;
             }

@@ -222,7 +222,7 @@ namespace De.Lantavo.Common.Model {
         protected void OnPropertyChanged(string propertyName) {
             // The sender is always this entry; the method is non-virtual, so subclasses can call
             // it but cannot change how raising works.
-            ScpNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }

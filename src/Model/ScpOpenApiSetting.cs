@@ -78,11 +78,11 @@ namespace De.Lantavo.Common.Model {
         
         private int _trimSheetLength;
         
-        private System.Collections.ObjectModel.ObservableCollection<ScpOpenApiHeadJointSetting> _headJointAdjustment;
+        private System.Collections.ObjectModel.ObservableCollection<LantavoOpenApiHeadJointSetting> _headJointAdjustment;
         
         private long _maximumNumberOfJobsQueued;
         
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
         
         /// <remarks/>
         public event System.EventHandler<System.EventArgs> HorizontalPrintPositionChanged;
@@ -607,7 +607,7 @@ namespace De.Lantavo.Common.Model {
         /// </value>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [System.Xml.Serialization.XmlElementAttribute("HeadJointAdjustment")]
-        public System.Collections.ObjectModel.ObservableCollection<ScpOpenApiHeadJointSetting> HeadJointAdjustment {
+        public System.Collections.ObjectModel.ObservableCollection<LantavoOpenApiHeadJointSetting> HeadJointAdjustment {
             get {
                 return this._headJointAdjustment;
             }
@@ -649,7 +649,7 @@ namespace De.Lantavo.Common.Model {
         /// </value>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public De.Lantavo.Common.Model.ScpUpdateMode UpdateMode {
+        public De.Lantavo.Common.Model.LantavoUpdateMode UpdateMode {
             get {
                 return this._updateMode;
             }
@@ -828,7 +828,7 @@ namespace De.Lantavo.Common.Model {
         /// <param name="other">The other.</param>
         /// <param name="updateMode">The update mode.</param>
         /// <exception cref="ArgumentNullException">other</exception>
-        public void Merge(ScpOpenApiSetting other, ScpUpdateMode updateMode)
+        public void Merge(ScpOpenApiSetting other, LantavoUpdateMode updateMode)
         {
             if (other == null)
             {
@@ -899,13 +899,13 @@ namespace De.Lantavo.Common.Model {
         /// Resets the content.
         /// </summary>
         /// <param name="updateMode">The update mode.</param>
-        public void ResetContent(ScpUpdateMode updateMode)
+        public void ResetContent(LantavoUpdateMode updateMode)
         {
             EnsureCollectionPropertiesCreated();
             if (UpdateMode == updateMode)
             {
-                EnvironmentMode = De.Lantavo.Common.Model.ScpOpenApiEnvironmentMode.Neutral;
-                QualityControlDummyPrint = De.Lantavo.Common.Model.ScpOpenApiMediaTypes.None;
+                EnvironmentMode = EnvironmentModeNeutral;
+                QualityControlDummyPrint = MediaTypesNone;
                 TransferSupport = false;
                 HighCoveragePrint = false;
                 LongPrintMargin = false;
@@ -936,7 +936,7 @@ namespace De.Lantavo.Common.Model {
         /// Raises the <see cref="HorizontalPrintPositionChanged"/> event.
         /// </summary>
         private void OnHorizontalPrintPositionChanged() {
-            ScpNewToolsPortable.Raise(HorizontalPrintPositionChanged, this, new EventArgs());
+            LantavoNewToolsPortable.Raise(HorizontalPrintPositionChanged, this, new EventArgs());
         }
 
         /// <summary>
@@ -956,7 +956,7 @@ namespace De.Lantavo.Common.Model {
         {
             if (HeadJointAdjustment == null)
             {
-                HeadJointAdjustment = new System.Collections.ObjectModel.ObservableCollection<De.Lantavo.Common.Model.ScpOpenApiHeadJointSetting>();
+                HeadJointAdjustment = new System.Collections.ObjectModel.ObservableCollection<De.Lantavo.Common.Model.LantavoOpenApiHeadJointSetting>();
             }
             if (MediaQualityControlForDeck == null)
             {

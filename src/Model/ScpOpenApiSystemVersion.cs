@@ -25,7 +25,7 @@ namespace De.Lantavo.Common.Model {
         
         private string _openApiVersion;
         
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
         
         /// <summary>
         /// Gets or sets the USB release version.
@@ -184,9 +184,9 @@ namespace De.Lantavo.Common.Model {
         /// The update mode.
         /// </value>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(De.Lantavo.Common.Model.ScpUpdateMode.Bidi)]
+        [System.ComponentModel.DefaultValueAttribute(De.Lantavo.Common.Model.LantavoUpdateMode.Bidi)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public De.Lantavo.Common.Model.ScpUpdateMode UpdateMode {
+        public De.Lantavo.Common.Model.LantavoUpdateMode UpdateMode {
             get {
                 return this._updateMode;
             }
@@ -220,7 +220,7 @@ namespace De.Lantavo.Common.Model {
             this._vendorId = 0;
             this._productId = 0;
             this._deviceId = 0;
-            this._updateMode = ScpUpdateMode.Bidi;
+            this._updateMode = LantavoUpdateMode.Bidi;
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace De.Lantavo.Common.Model {
         /// <param name="other">The other.</param>
         /// <param name="updateMode">The update mode.</param>
         /// <exception cref="ArgumentNullException">other</exception>
-        public void Merge(ScpOpenApiSystemVersion other, ScpUpdateMode updateMode)
+        public void Merge(ScpOpenApiSystemVersion other, LantavoUpdateMode updateMode)
         {
             if (other == null)
             {
@@ -307,7 +307,7 @@ namespace De.Lantavo.Common.Model {
         /// Resets the content.
         /// </summary>
         /// <param name="updateMode">The update mode.</param>
-        public void ResetContent(ScpUpdateMode updateMode)
+        public void ResetContent(LantavoUpdateMode updateMode)
         {
             if (UpdateMode == updateMode)
             {

@@ -121,14 +121,14 @@ namespace De.Lantavo.Common.Model
         /// Up and down events.
         /// </summary>
         [DataMember(Order = 3)]
-        private readonly ScpPowerSaveUpDownSetting _powerSaveUpDownSetting = new ScpPowerSaveUpDownSetting();
+        private readonly LantavoPowerSaveUpDownSetting _powerSaveUpDownSetting = new LantavoPowerSaveUpDownSetting();
 
         /// <summary>
         /// Gets the up and down values (<code>null</code> if not set).
         /// </summary>
         /// <value>The up and down values.</value>
         [SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly", Justification = "This is required for creating and restoring the wakeup time for scheduled tasks of this demand.")]
-        public ScpPowerSaveUpDownSetting PowerSaveUpDownSetting
+        public LantavoPowerSaveUpDownSetting PowerSaveUpDownSetting
         {
             get
             {
@@ -296,16 +296,16 @@ namespace De.Lantavo.Common.Model
         {
             // Enter and leave markers bracket the per-entry lines, so one dump can be picked out
             // of the trace.
-            ScpTracer.TraceInfo("PowerSaveIdleEvents enter");
+            LantavoTracer.TraceInfo("PowerSaveIdleEvents enter");
 
             foreach (ScpPrinterPowerState printerPowerState in PowerSaveIdleEvents.Keys)
             {
                 // Each entry produces one line with the state name and the entry's ToString, for
                 // example "  PowerSaveIdleEvents[WarmSleep] = …".
-                ScpTracer.TraceInfo("  PowerSaveIdleEvents[{0}] = {1}", printerPowerState.ToString(), PowerSaveIdleEvents[printerPowerState].ToString());
+                LantavoTracer.TraceInfo("  PowerSaveIdleEvents[{0}] = {1}", printerPowerState.ToString(), PowerSaveIdleEvents[printerPowerState].ToString());
             }
 
-            ScpTracer.TraceInfo("PowerSaveIdleEvents leave");
+            LantavoTracer.TraceInfo("PowerSaveIdleEvents leave");
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace De.Lantavo.Common.Model
             // This event is raised for idle entry changes, carrying the entry's property name. It
             // is separate from PropertyChanged, so listeners to the scalar settings are not told
             // about entry changes.
-            ScpNewToolsPortable.Raise(PowerSaveIdleChanged, this, new PropertyChangedEventArgs(propertyName));
+            LantavoNewToolsPortable.Raise(PowerSaveIdleChanged, this, new PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace De.Lantavo.Common.Model
             }
             catch (Exception ex)
             {
-                ScpTracer.TraceException(ex);
+                LantavoTracer.TraceException(ex);
             }
         }
 
@@ -376,7 +376,7 @@ namespace De.Lantavo.Common.Model
         {
             // The setters use the string overload below, which calls Raise directly, so overriding
             // this method does not see their notifications.
-            ScpNewToolsPortable.Raise(PropertyChanged, this, e);
+            LantavoNewToolsPortable.Raise(PropertyChanged, this, e);
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace De.Lantavo.Common.Model
         {
             // This builds the event arguments from the name and raises PropertyChanged. Both
             // setters use it after updating their field.
-            ScpNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }

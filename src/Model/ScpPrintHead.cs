@@ -17,7 +17,7 @@ namespace De.Lantavo.Common.Model {
         
         private ScpHardwareProductInfo _productInfo;
         
-        private ObservableCollection<ScpColorantColor> _color;
+        private ObservableCollection<LantavoColorantColor> _color;
         
         private ScpPrintHeadErrors _errors;
         
@@ -49,7 +49,7 @@ namespace De.Lantavo.Common.Model {
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [XmlElementAttribute("Color")]
-        public ObservableCollection<ScpColorantColor> Color {
+        public ObservableCollection<LantavoColorantColor> Color {
             get {
                 return this._color;
             }

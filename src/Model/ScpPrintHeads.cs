@@ -17,10 +17,10 @@ namespace De.Lantavo.Common.Model {
         
         private ObservableCollection<ScpPrintHead> _printHead;
         
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
         
         public ScpPrintHeads() {
-            this._updateMode = ScpUpdateMode.Bidi;
+            this._updateMode = LantavoUpdateMode.Bidi;
         }
         
         /// <remarks/>
@@ -44,8 +44,8 @@ namespace De.Lantavo.Common.Model {
         /// <remarks/>
         [System.Runtime.Serialization.DataMemberAttribute()]
         [XmlAttributeAttribute()]
-        [DefaultValueAttribute(ScpUpdateMode.Bidi)]
-        public ScpUpdateMode UpdateMode {
+        [DefaultValueAttribute(LantavoUpdateMode.Bidi)]
+        public LantavoUpdateMode UpdateMode {
             get {
                 return this._updateMode;
             }

@@ -15,17 +15,17 @@ namespace De.Lantavo.Common.Model {
         [DataContractAttribute(Name = "ScpPrintModeMetaInformation", Namespace = "http://tempuri.org/ScpXml.xsd")]
         public class ScpPrintModeMetaInformation : INotifyPropertyChanged {
             
-            private ScpHeader _scpHeader;
+            private LantavoHeader _scpHeader;
 
-            private ObservableCollection<ScpPrintModeMetaInformationEntry> _ditherPatternMetaInformation;
+            private ObservableCollection<LantavoPrintModeMetaInformationEntry> _ditherPatternMetaInformation;
             
             public ScpPrintModeMetaInformation() {
-                this._ditherPatternMetaInformation = new ObservableCollection<ScpPrintModeMetaInformationEntry>();
-                this._scpHeader = new ScpHeader();
+                this._ditherPatternMetaInformation = new ObservableCollection<LantavoPrintModeMetaInformationEntry>();
+                this._scpHeader = new LantavoHeader();
             }
 
             [DataMemberAttribute()]
-            public ScpHeader ScpHeader {
+            public LantavoHeader LantavoHeader {
                 get {
                     return this._scpHeader;
                 }
@@ -42,7 +42,7 @@ namespace De.Lantavo.Common.Model {
             
             [System.Xml.Serialization.XmlElementAttribute("DitherPatternMetaInformation")]
             [DataMemberAttribute()]
-            public ObservableCollection<ScpPrintModeMetaInformationEntry> DitherPatternMetaInformation {
+            public ObservableCollection<LantavoPrintModeMetaInformationEntry> DitherPatternMetaInformation {
                 get {
                     return this._ditherPatternMetaInformation;
                 }

@@ -25,10 +25,10 @@ namespace De.Lantavo.Common.Model
     public ScpPrinterInfo()
     {
       _minimumLengthRange = new ScpLengthRange();
-      _possibleMonochromePlaneColorants = new ObservableCollection<ScpColorantColor>();
+      _possibleMonochromePlaneColorants = new ObservableCollection<LantavoColorantColor>();
       _exitTrayConfiguration = new ScpExitDefaults();
-      _printerStateInfo = new ScpPrinterStateInfo();
-      _placement = new ScpPlacement();
+      _printerStateInfo = new LantavoPrinterStateInfo();
+      _placement = new LantavoPlacement();
       _connections = new ScpConnections();
       _margins = new System.Collections.ObjectModel.ObservableCollection<ScpMargin>();
       _minimumSize = new ScpSizeTuple();
@@ -36,12 +36,12 @@ namespace De.Lantavo.Common.Model
       _template = new ScpPrinterInfoTemplate();
       _modules = new System.Collections.ObjectModel.ObservableCollection<ScpModule>();
       _printerDescription = new ScpPrinterDescription();
-      _scpHeader = new ScpHeader();
+      _scpHeader = new LantavoHeader();
     }
 
     /// <remarks/>
     [DataMember]
-    public ScpHeader ScpHeader
+    public LantavoHeader LantavoHeader
     {
       get
       {
@@ -54,7 +54,7 @@ namespace De.Lantavo.Common.Model
         if (_scpHeader == null || !_scpHeader.Equals(value))
         {
           _scpHeader = value;
-          OnPropertyChanged(nameof(ScpHeader));
+          OnPropertyChanged(nameof(LantavoHeader));
         }
 
       }
@@ -232,7 +232,7 @@ namespace De.Lantavo.Common.Model
 
     /// <remarks/>
     [DataMember]
-    public ScpPlacement Placement
+    public LantavoPlacement Placement
     {
       get
       {
@@ -253,7 +253,7 @@ namespace De.Lantavo.Common.Model
 
     /// <remarks/>
     [DataMember]
-    public ScpPrinterStateInfo PrinterStateInfo
+    public LantavoPrinterStateInfo PrinterStateInfo
     {
       get
       {
@@ -317,7 +317,7 @@ namespace De.Lantavo.Common.Model
     /// <remarks/>
     [XmlElement("PossibleMonochromePlaneColorants")]
     [DataMember]
-    public ObservableCollection<ScpColorantColor> PossibleMonochromePlaneColorants
+    public ObservableCollection<LantavoColorantColor> PossibleMonochromePlaneColorants
     {
       get
       {
@@ -405,7 +405,7 @@ namespace De.Lantavo.Common.Model
     public const string ActiveConnectionPropertyName = "ActiveConnection";
     public const string ExitTrayConfigurationPropertyName = "ExitTrayConfiguration";
 
-    private ScpHeader _scpHeader;
+    private LantavoHeader _scpHeader;
     private ScpPrinterDescription _printerDescription;
     private ObservableCollection<ScpModule> _modules;
     private ScpPrinterInfoTemplate _template;
@@ -414,11 +414,11 @@ namespace De.Lantavo.Common.Model
     private ObservableCollection<ScpMargin> _margins;
     private ScpConnections _connections;
     private string _gffSetup;
-    private ScpPlacement _placement;
-    private ScpPrinterStateInfo _printerStateInfo;
+    private LantavoPlacement _placement;
+    private LantavoPrinterStateInfo _printerStateInfo;
     private ScpExitDefaults _exitTrayConfiguration;
     private string _gffSetupEx;
-    private ObservableCollection<ScpColorantColor> _possibleMonochromePlaneColorants;
+    private ObservableCollection<LantavoColorantColor> _possibleMonochromePlaneColorants;
     private ScpLengthRange _minimumLengthRange;
     private int? _gffPrinterId;
 
@@ -426,7 +426,7 @@ namespace De.Lantavo.Common.Model
     /// Getter for current active connection
     /// </summary>
     [XmlIgnore]
-    public ScpConnectionBase ActiveConnection
+    public LantavoConnectionBase ActiveConnection
     {
       get
       {
@@ -547,12 +547,12 @@ namespace De.Lantavo.Common.Model
                               availableFeeder.Installed.Installed &&
                               (feederType == ScpFeederType.Any || availableFeeder.Type == feederType) &&
                               (string.IsNullOrWhiteSpace(mediaIdentifier) || mediaIdentifier == availableFeeder.LoadedMedia.MediaIdBidi.MediaId) &&
-                              availableFeeder.State.Errors == ScpFeederErrors.ScpFeederErrorsNone
+                              availableFeeder.State.Errors == LantavoFeederState.LantavoFeederErrorsNone
                           select availableFeeder;
 
-      foreach (ScpFeeder feeder in selectedSizes)
+      foreach (LantavoFeeder feeder in selectedSizes)
       {
-        ScpMediaSizeBidi mediaSize = feeder.LoadedMedia.MediaSize;
+        LantavoMediaSizeBidi mediaSize = feeder.LoadedMedia.MediaSize;
         if (feederType == ScpFeederType.Any || mediaSizeId < 0 || mediaSizeId == mediaSize.Id)
         {
           if (mediaSize.X > 0 && mediaSize.Y > 0)
@@ -572,7 +572,7 @@ namespace De.Lantavo.Common.Model
     public IEnumerable<ScpMillimeterSizePlain> GetPossibleSizes(ScpFeederType feederType, int mediaSizeId)
     {
       List<ScpMillimeterSizePlain> sizes = new List<ScpMillimeterSizePlain>();
-      ScpMediaCutType mediaCutTypeOfFeederType = FeederTypeToMediaCutType(feederType);
+      LantavoMediaCutType mediaCutTypeOfFeederType = FeederTypeToMediaCutType(feederType);
 
       var mediaSizeFilter = from availableMediaSize in PrinterStateInfo.MediaSizes.MediaSizes
                             where
@@ -589,10 +589,10 @@ namespace De.Lantavo.Common.Model
 
       if (feederFilter.Any())
       {
-        foreach (ScpMediaSize mediaSize in mediaSizeFilter)
+        foreach (LantavoMediaSize mediaSize in mediaSizeFilter)
         {
           int excludedfeederCount = 0;
-          foreach (ScpFeeder availableFeeder in feederFilter)
+          foreach (LantavoFeeder availableFeeder in feederFilter)
           {
             if (availableFeeder != null && (mediaSize.ExcludedFeeders.Any(x => x == availableFeeder.Index)))
               excludedfeederCount++;
@@ -616,17 +616,17 @@ namespace De.Lantavo.Common.Model
       return sizes;
     }
 
-    private static ScpMediaCutType FeederTypeToMediaCutType(ScpFeederType feederType)
+    private static LantavoMediaCutType FeederTypeToMediaCutType(ScpFeederType feederType)
     {
-      ScpMediaCutType mediaCutTypeOfFeederType = ScpMediaCutType.Unknown;
+      LantavoMediaCutType mediaCutTypeOfFeederType = LantavoMediaCutType.Unknown;
       switch (feederType)
       {
         case ScpFeederType.Roll:
-          mediaCutTypeOfFeederType = ScpMediaCutType.RollPaper;
+          mediaCutTypeOfFeederType = LantavoMediaCutType.RollPaper;
           break;
         case ScpFeederType.Bin:
         case ScpFeederType.MultiLayerTray:
-          mediaCutTypeOfFeederType = ScpMediaCutType.CutPaper;
+          mediaCutTypeOfFeederType = LantavoMediaCutType.CutPaper;
           break;
       }
 

@@ -18,7 +18,7 @@ namespace De.Lantavo.Common.Model
   {
     public ScpPrinterStateBidi()
     {
-      _updateMode = ScpUpdateMode.Bidi;
+      _updateMode = LantavoUpdateMode.Bidi;
     }
 
     /// <remarks/>
@@ -97,9 +97,9 @@ namespace De.Lantavo.Common.Model
 
     /// <remarks/>
     [XmlAttribute]
-    [DefaultValue(ScpUpdateMode.Bidi)]
+    [DefaultValue(LantavoUpdateMode.Bidi)]
     [DataMember]
-    public ScpUpdateMode UpdateMode
+    public LantavoUpdateMode UpdateMode
     {
       get
       {
@@ -143,7 +143,7 @@ namespace De.Lantavo.Common.Model
     private ScpPrinterWarnings _warnings;
     private ScpPrinterActivities _activities;
     private string _displayText;
-    private ScpUpdateMode _updateMode;
+    private LantavoUpdateMode _updateMode;
 
     /// <summary>
     /// Determines whether the specified type is equal to the current instance.
@@ -188,7 +188,7 @@ namespace De.Lantavo.Common.Model
     /// </summary>
     /// <param name="other">The other class.</param>
     /// <param name="updateMode">The update mode.</param>
-    public void Merge(ScpPrinterStateBidi other, ScpUpdateMode updateMode)
+    public void Merge(ScpPrinterStateBidi other, LantavoUpdateMode updateMode)
     {
       if (other == null)
         throw new ArgumentNullException(nameof(other));
@@ -196,19 +196,19 @@ namespace De.Lantavo.Common.Model
       if (UpdateMode == updateMode)
       {
         if (Activities != other.Activities)
-          ScpTracer.TraceInfo("Merging printer state Activities {0} -> {1}", Activities, other.Activities);
+          LantavoTracer.TraceInfo("Merging printer state Activities {0} -> {1}", Activities, other.Activities);
         Activities = other.Activities;
 
         if(DisplayText != other.DisplayText)
-          ScpTracer.TraceInfo("Merging printer state DisplayText {0} -> {1}", DisplayText, other.DisplayText);
+          LantavoTracer.TraceInfo("Merging printer state DisplayText {0} -> {1}", DisplayText, other.DisplayText);
         DisplayText = other.DisplayText;
 
         if (Errors != other.Errors)
-          ScpTracer.TraceInfo("Merging printer state errors {0} -> {1}", Errors, other.Errors);
+          LantavoTracer.TraceInfo("Merging printer state errors {0} -> {1}", Errors, other.Errors);
         Errors = other.Errors;
 
         if (Warnings != other.Warnings)
-          ScpTracer.TraceInfo("Merging printer state Warnings {0} -> {1}", Warnings, other.Warnings);
+          LantavoTracer.TraceInfo("Merging printer state Warnings {0} -> {1}", Warnings, other.Warnings);
         Warnings = other.Warnings;
       }
 
@@ -217,7 +217,7 @@ namespace De.Lantavo.Common.Model
     /// Resets all content (only if the update mode is the same).
     /// </summary>
     /// <param name="updateMode">The update mode.</param>
-    public void ResetContent(ScpUpdateMode updateMode)
+    public void ResetContent(LantavoUpdateMode updateMode)
     {
       if(UpdateMode == updateMode)
       {

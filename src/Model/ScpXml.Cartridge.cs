@@ -15,9 +15,9 @@ namespace De.Lantavo.Common.Model {
 
         private ScpColorantTypes _type;
         
-        private ScpColorantColor _color;
+        private LantavoColorantColor _color;
 
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
 
         public bool ValueEquals(ScpCartridgeColor other) {
             if (other == null) {
@@ -59,7 +59,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public void Merge(ScpCartridgeColor other, ScpUpdateMode updateMode) {
+        public void Merge(ScpCartridgeColor other, LantavoUpdateMode updateMode) {
             if (other == null) {
                 throw new System.ArgumentNullException("other");
             }
@@ -75,7 +75,7 @@ namespace De.Lantavo.Common.Model {
 
         public ScpCartridgeColor() {
             _displayColor = new ScpColorantDisplayColor();
-            _updateMode = ScpUpdateMode.Bidi;
+            _updateMode = LantavoUpdateMode.Bidi;
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -109,7 +109,7 @@ namespace De.Lantavo.Common.Model {
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ScpColorantColor Color {
+        public LantavoColorantColor Color {
             get {
                 return _color;
             }
@@ -122,9 +122,9 @@ namespace De.Lantavo.Common.Model {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(ScpUpdateMode.Bidi)]
+        [System.ComponentModel.DefaultValueAttribute(LantavoUpdateMode.Bidi)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ScpUpdateMode UpdateMode {
+        public LantavoUpdateMode UpdateMode {
             get {
                 return _updateMode;
             }
@@ -165,7 +165,7 @@ namespace De.Lantavo.Common.Model {
         
         private ScpCartridgeUnit _unit;
 
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
         
         private void RegisterLevelCallback() {
             _levelCallbackRegistered = true;
@@ -184,7 +184,7 @@ namespace De.Lantavo.Common.Model {
                         break;
                 }
             } catch (System.Exception exception) {
-                ScpTracer.TraceException(exception);
+                LantavoTracer.TraceException(exception);
             }
         }
 
@@ -266,9 +266,9 @@ namespace De.Lantavo.Common.Model {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(ScpUpdateMode.Bidi)]
+        [System.ComponentModel.DefaultValueAttribute(LantavoUpdateMode.Bidi)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ScpUpdateMode UpdateMode {
+        public LantavoUpdateMode UpdateMode {
             get {
                 return _updateMode;
             }
@@ -293,11 +293,11 @@ namespace De.Lantavo.Common.Model {
                 return false;
             }
 
-            if (!ScpNewToolsPortable.AlmostEquals(Capacity, other.Capacity, 0.001)) {
+            if (!LantavoNewToolsPortable.AlmostEquals(Capacity, other.Capacity, 0.001)) {
                 return false;
             }
 
-            if (!ScpNewToolsPortable.AlmostEquals(Level, other.Level, 0.001)) {
+            if (!LantavoNewToolsPortable.AlmostEquals(Level, other.Level, 0.001)) {
                 return false;
             }
 
@@ -312,7 +312,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public void Merge(ScpCartridgeLevel other, ScpUpdateMode updateMode) {
+        public void Merge(ScpCartridgeLevel other, LantavoUpdateMode updateMode) {
             if (other == null) {
                 throw new System.ArgumentNullException("other");
             }
@@ -324,14 +324,14 @@ namespace De.Lantavo.Common.Model {
             }
         }
 
-        public void ResetContent(ScpUpdateMode updateMode) {
+        public void ResetContent(LantavoUpdateMode updateMode) {
             if (UpdateMode == updateMode) {
                 Unit = ScpCartridgeUnit.Unknown;
             }
         }
 
         public ScpCartridgeLevel() {
-            _updateMode = ScpUpdateMode.Bidi;
+            _updateMode = LantavoUpdateMode.Bidi;
         }
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
@@ -353,15 +353,15 @@ namespace De.Lantavo.Common.Model {
 
         public const string WarningsPropertyName = @"Warnings";
 
-        public const ScpCartridgeErrors ScpCartridgeErrorsNone = ScpCartridgeErrors.ScpCartridgeErrorsNone;
+        public const ScpCartridgeErrors ScpCartridgeErrorsNone = (ScpCartridgeErrors)0;
 
-        public const ScpCartridgeWarnings ScpCartridgeWarningsNone = ScpCartridgeWarnings.ScpCartridgeWarningsNone;
+        public const ScpCartridgeWarnings ScpCartridgeWarningsNone = (ScpCartridgeWarnings)0;
 
         private ScpCartridgeErrors _errors;
         
         private ScpCartridgeWarnings _warnings;
 
-        private ScpUpdateMode _updateMode;
+        private LantavoUpdateMode _updateMode;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public ScpCartridgeErrors Errors {
@@ -390,9 +390,9 @@ namespace De.Lantavo.Common.Model {
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(ScpUpdateMode.Bidi)]
+        [System.ComponentModel.DefaultValueAttribute(LantavoUpdateMode.Bidi)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public ScpUpdateMode UpdateMode {
+        public LantavoUpdateMode UpdateMode {
             get {
                 return _updateMode;
             }
@@ -432,7 +432,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public void Merge(ScpCartridgeState other, ScpUpdateMode updateMode) {
+        public void Merge(ScpCartridgeState other, LantavoUpdateMode updateMode) {
             if (other == null) {
                 throw new System.ArgumentNullException("other");
             }
@@ -443,15 +443,15 @@ namespace De.Lantavo.Common.Model {
             }
         }
 
-        public void ResetContent(ScpUpdateMode updateMode) {
+        public void ResetContent(LantavoUpdateMode updateMode) {
             if (UpdateMode == updateMode) {
-                Errors = ScpCartridgeErrors.ScpCartridgeErrorsNone;
-                Warnings = ScpCartridgeWarnings.ScpCartridgeWarningsNone;
+                Errors = ScpCartridgeErrorsNone;
+                Warnings = ScpCartridgeWarningsNone;
             }
         }
 
         public ScpCartridgeState() {
-            _updateMode = ScpUpdateMode.Bidi;
+            _updateMode = LantavoUpdateMode.Bidi;
         }
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
@@ -495,7 +495,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public new void Merge(ScpColorantCartridge other, ScpUpdateMode updateMode) {
+        public new void Merge(ScpColorantCartridge other, LantavoUpdateMode updateMode) {
             if (other == null) {
                 throw new System.ArgumentNullException("other");
             }

@@ -15,7 +15,7 @@ namespace De.Lantavo.Common.Model {
     [System.Runtime.Serialization.DataContractAttribute(Name = "ScpConnectionBase", Namespace="http://tempuri.org/ScpXml.xsd")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ScpConnectionFolder))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ScpConnectionOpenApi))]
-    public abstract class ScpConnectionBase : System.ComponentModel.INotifyPropertyChanged {
+    public abstract class LantavoConnectionBase : System.ComponentModel.INotifyPropertyChanged {
         
         private bool _active;
         
@@ -36,9 +36,9 @@ namespace De.Lantavo.Common.Model {
 
         public abstract bool IsComplete { get; }
 
-        public abstract void UpdateFrom(ScpConnectionBase other);
+        public abstract void UpdateFrom(LantavoConnectionBase other);
 
-        public virtual bool ValueEquals(ScpConnectionBase other) {
+        public virtual bool ValueEquals(LantavoConnectionBase other) {
             if (other == null) {
                 return false;
             }
@@ -54,7 +54,7 @@ namespace De.Lantavo.Common.Model {
             return true;
         }
 
-        public ScpConnectionBase() {
+        public LantavoConnectionBase() {
             _active = false;
         }
         
@@ -71,11 +71,11 @@ namespace De.Lantavo.Common.Model {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/ScpXml.xsd")]
     [System.Runtime.Serialization.DataContractAttribute(Name = "ScpConnectionFolder", Namespace="http://tempuri.org/ScpXml.xsd")]
-    public class ScpConnectionFolder : ScpConnectionBase {
+    public class ScpConnectionFolder : LantavoConnectionBase {
 
         private string _folderName;
 
-        public override bool ValueEquals(ScpConnectionBase other) {
+        public override bool ValueEquals(LantavoConnectionBase other) {
             if (!base.ValueEquals(other)) {
                 return false;
             }
@@ -106,7 +106,7 @@ namespace De.Lantavo.Common.Model {
 
         public override bool IsComplete => !string.IsNullOrEmpty(FolderName);
 
-        public override void UpdateFrom(ScpConnectionBase other) {
+        public override void UpdateFrom(LantavoConnectionBase other) {
             if (other is ScpConnectionFolder otherFolder) {
                 Active = otherFolder.Active;
                 FolderName = otherFolder.FolderName;
@@ -131,10 +131,10 @@ namespace De.Lantavo.Common.Model {
         private System.Collections.ObjectModel.ObservableCollection<ScpConnectionOpenApi> _openApi;
         
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ScpConnectionBase ActiveConnection {
+        public LantavoConnectionBase ActiveConnection {
             get {
 
-                var connections = new System.Collections.Generic.List<ScpConnectionBase>();
+                var connections = new System.Collections.Generic.List<LantavoConnectionBase>();
                 connections.AddRange(_openApi);
                 connections.AddRange(_folder);
 

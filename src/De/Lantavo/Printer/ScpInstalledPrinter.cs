@@ -11,7 +11,7 @@ namespace De.Lantavo.Printer
 {
 	#region ScpInstalledPrinter
 
-	public class ScpInstalledPrinter : ScpPrinterInfo, IScpTarget
+	public class ScpInstalledPrinter : ScpPrinterInfo, ILantavoTarget
 	{
 		#region Fields
 
@@ -199,7 +199,7 @@ namespace De.Lantavo.Printer
 		}
 
 		[IgnoreDataMember]
-		public bool IsMetric { get { return (GetUnitSystem() == ScpUnitSystem.Metric); } }
+		public bool IsMetric { get { return (GetUnitSystem() == LantavoUnitSystem.Metric); } }
 
 		#endregion
 
@@ -269,9 +269,9 @@ namespace De.Lantavo.Printer
 
 		#endregion
 
-		private ScpUnitSystem GetUnitSystem()
+		private LantavoUnitSystem GetUnitSystem()
 		{
-			ScpUnitSystem result = ScpUnitSystem.Unknown;
+			LantavoUnitSystem result = LantavoUnitSystem.Unknown;
 
 			if (PrinterStateInfo.PrinterSpecific != null)
 			{
@@ -281,12 +281,12 @@ namespace De.Lantavo.Printer
 				}
 				else
 				{
-					ScpTracer.TraceWarning("Cannot determine unit system because 'PrinterStatePrinterSpecificOpenApi' is null. Hence 'IsMetric' will default to 'false'!");
+					LantavoTracer.TraceWarning("Cannot determine unit system because 'PrinterStatePrinterSpecificOpenApi' is null. Hence 'IsMetric' will default to 'false'!");
 				}
 			}
 			else
 			{
-				ScpTracer.TraceWarning("Cannot determine unit system because 'PrinterSpecific' is null, hence 'IsMetric' will default to 'false'!");
+				LantavoTracer.TraceWarning("Cannot determine unit system because 'PrinterSpecific' is null, hence 'IsMetric' will default to 'false'!");
 			}
 
 			return result;

@@ -1,0 +1,7 @@
+namespace De.Lantavo.Common
+{
+    public interface ILantavoCompareWith<T>
+    {
+        int CompareWith(T other);
+    }
+}

@@ -1,0 +1,7 @@
+namespace De.Lantavo.Common
+{
+    public interface ILantavoUpdateFrom<T>
+    {
+        void UpdateFrom(T other);
+    }
+}

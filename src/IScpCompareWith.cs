@@ -1,7 +1,0 @@
-namespace De.Lantavo.Common
-{
-    public interface IScpCompareWith<T>
-    {
-        int CompareWith(T other);
-    }
-}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoCardReaderSettingMergeMode
+    {
+        Unknown,
+        FromController,
+        FromUser,
+        All,
+    }
+}

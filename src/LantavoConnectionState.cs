@@ -1,0 +1,14 @@
+namespace De.Lantavo.Common
+{
+    /// <summary>
+    /// The state of a connection.
+    /// </summary>
+    public enum LantavoConnectionState
+    {
+        Connected,
+        Disconnected,
+        Connecting,
+        Disconnecting,
+        Error
+    }
+}

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoConnectionTestState
+    {
+        Unknown,
+        Succeeded,
+        Failed,
+        InProgress
+    }
+}

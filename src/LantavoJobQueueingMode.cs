@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoJobQueueingMode
+    {
+        Unknown,
+        QueueInPrinter,
+        PrintOnlyCompleteJobs,
+        PrintEverythingPrintable,
+    }
+}

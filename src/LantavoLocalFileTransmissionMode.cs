@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoLocalFileTransmissionMode
+    {
+        Unknown,
+        UseOriginalLocation,
+        Copy,
+        Upload,
+    }
+}

@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoMaximumImageLengthBehavior
+    {
+        Unknown,
+        HoldPrint,
+        CancelPrint,
+        PrintCropped,
+        IgnoreMaximumSize,
+    }
+}

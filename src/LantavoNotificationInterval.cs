@@ -1,0 +1,11 @@
+namespace De.Lantavo.Common
+{
+    public enum LantavoNotificationInterval
+    {
+        Unknown,
+        Monthly,
+        Weekly,
+        Biweekly,
+        Daily
+    }
+}

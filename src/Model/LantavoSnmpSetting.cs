@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace De.Lantavo.Common.Model
+{
+    // AREA-TODO: fields and Merge (issue 7).
+    [DataContract]
+    public class LantavoSnmpSetting : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public void Merge(LantavoSnmpSetting other)
+        {
+            if (other == null)
+            {
+                throw new ArgumentNullException(nameof(other));
+            }
+        }
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}

@@ -1,9 +1,0 @@
-namespace De.Lantavo.Common
-{
-    public enum ScpCardReaderSettingMergeMode
-    {
-        Unknown,
-        FromController,
-        FromUser,
-    }
-}

@@ -1,9 +1,0 @@
-namespace De.Lantavo.Common
-{
-    public enum ScpHostPrinterMediaSizeMode
-    {
-        Unknown,
-        PreferAvailableMediaSize,
-        BestFittingMediaSize,
-    }
-}

@@ -1,9 +1,0 @@
-namespace De.Lantavo.Common
-{
-    public enum ScpNotifyCollectionChangedSuccessivelyAction
-    {
-        Add,
-        Remove,
-        Replace,
-    }
-}

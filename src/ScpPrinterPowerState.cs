@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpPrinterPowerState
+    {
+        Unknown,
+        Idle,
+        WarmSleep,
+        ColdSleep
+    }
+}

@@ -1,0 +1,9 @@
+namespace De.Lantavo.Common
+{
+    public enum ScpReaderWriterLockSlimMode
+    {
+        Read,
+        Upgradeable,
+        Write
+    }
+}
