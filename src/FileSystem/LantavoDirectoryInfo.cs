@@ -234,29 +234,8 @@ namespace De.Lantavo.Common.FileSystem
 			{
 				foreach (var subDirectory in GetDirectories())
 				{
-					if (subDirectory.DeleteContent(useSecureFileShredding, deleteFolder))
-					{
-						if (deleteFolder)
-						{
-							try
-							{
-								subDirectory.Delete();
-							}
-							catch (LantavoPathException)
-							{
-								errorsOccured = true;
-							}
-							catch (LantavoAccessException)
-							{
-								errorsOccured = true;
-							}
-							catch (LantavoIOException)
-							{
-								errorsOccured = true;
-							}
-						}
-					}
-					else
+					// With deleteFolder the recursive call also removes the subdirectory itself.
+					if (!subDirectory.DeleteContent(useSecureFileShredding, deleteFolder))
 					{
 						errorsOccured = true;
 					}

@@ -33,7 +33,8 @@ namespace De.Lantavo.Common.FileSystem
         /// </summary>
         public static FileShare Convert(this LantavoFileShare value)
         {
-            return LantavoNewToolsPortable.Convert<LantavoFileShare, FileShare>(value);
+            // By name, as the other conversions; a [Flags] value may combine several names ("Read, Delete").
+            return (FileShare)Enum.Parse(typeof(FileShare), value.ToString());
         }
         
         #endregion

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 
 // ReSharper disable once CheckNamespace
 namespace De.Lantavo.Common.FileSystem
@@ -46,7 +48,20 @@ namespace De.Lantavo.Common.FileSystem
 		/// </returns>
 		public string CalculateFileChecksum(string filePath)
 		{
-			throw new NotImplementedException();
+			// CRC32 (IEEE polynomial, reflected), as eight lowercase hex digits.
+			uint crc = 0xFFFFFFFF;
+			using (var stream = File.OpenRead(filePath))
+			{
+				for (int value = stream.ReadByte(); value != -1; value = stream.ReadByte())
+				{
+					crc ^= (uint)value;
+					for (int bit = 0; bit < 8; bit++)
+					{
+						crc = (crc >> 1) ^ (0xEDB88320u & (0u - (crc & 1u)));
+					}
+				}
+			}
+			return (~crc).ToString("x8", CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -56,7 +71,8 @@ namespace De.Lantavo.Common.FileSystem
 		/// <returns>The Checksum of the file <paramref name="filePath"/>.</returns>
 		public string CalculateFileFingerprint(string filePath)
 		{
-			throw new NotImplementedException();
+			// The fingerprint is the CRC32 and the size of the file.
+			return CalculateFileChecksum(filePath) + "_" + new FileInfo(filePath).Length.ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
