@@ -16,8 +16,8 @@ namespace De.Lantavo.Common.Crypto
         /// </summary>
         /// <param name="plaintext">The unencrypted data which has to be encrypted.</param>
         /// <returns>the 
-        /// encryptedText: contains the <paramref name="plaintext"/> encrypted,
         /// publicDHKey: contains the corresponding dh public key of private key <see cref="ILantavoMasterSecretEncryptionProvider.PublicServerMasterKey"/>,
+        /// encryptedText: contains the <paramref name="plaintext"/> encrypted,
         /// salt: containing the 8 byte salt (binary data),
         /// nonce: containing the 32 byte nonce (binary data).
         /// </returns>
@@ -31,8 +31,8 @@ namespace De.Lantavo.Common.Crypto
         /// </summary>
         /// <param name="plaintext">The unencrypted data which has to be encrypted.</param>
         /// <returns>the 
-        /// encryptedText: contains the <paramref name="plaintext"/> encrypted,
         /// publicDHKey: contains the corresponding dh public key of private key <see cref="ILantavoMasterSecretEncryptionProvider.PublicServerMasterKey"/>,
+        /// encryptedText: contains the <paramref name="plaintext"/> encrypted,
         /// salt: containing the 8 byte salt (binary data),
         /// nonce: containing the 32 byte nonce (binary data).
         /// </returns>
@@ -46,8 +46,8 @@ namespace De.Lantavo.Common.Crypto
         /// <param name="plaintext">The unencrypted data which has to be encrypted.</param>
         /// <param name="salt">The 8 byte salt for calculating encryption key.</param>
         /// <returns>the 
-        /// encryptedText: contains the <paramref name="plaintext"/> encrypted,
         /// publicDHKey: contains the corresponding dh public key of private key, <see cref="ILantavoMasterSecretEncryptionProvider.PublicServerMasterKey"/>
+        /// encryptedText: contains the <paramref name="plaintext"/> encrypted,
         /// and nonce: containing the 32 byte nonce (binary data).
         /// </returns>
         (string publicDHKey, string encryptedText, byte[] salt, byte[] nonce) Encrypt(string plaintext, byte[] salt);
