@@ -121,10 +121,8 @@ namespace De.Lantavo.Common
         {
             base.OnCollectionChanged(e);
             var ccEvent = CollectionChanged;
-            if (ccEvent != null)
+            ccEvent?.Invoke(this, e);
             {
-                ccEvent(this, e);
-
                 // swallow all successive notify events until the last
                 if (!_successivelyEventBlockGuard.Busy && e != null)
                 {

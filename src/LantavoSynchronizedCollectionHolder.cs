@@ -1077,15 +1077,19 @@ namespace De.Lantavo.Common
                     if (!this._isSynchronizing)
                     {
                         this._isSynchronizing = true;
-                                                
-                        // The snapshot, not the live source, is passed because for Reset it still
-                        // holds the elements from before the change.
-                        ApplyOperation(e, this._sourceCollectionBackup, this._destinationCollection, "source", "destination", this._sourceConverter, this._originalCleaner);
+                        try
+                        {
+                            // The snapshot, not the live source, is passed because for Reset it still
+                            // holds the elements from before the change.
+                            ApplyOperation(e, this._sourceCollectionBackup, this._destinationCollection, "source", "destination", this._sourceConverter, this._originalCleaner);
+                        }
+                        finally
+                        {
+                            // Make a new copy of the source collection to know what items were removed last time.
+                            this.BackupSourceCollection();
 
-                        // Make a new copy of the source collection to know what items were removed last time.
-                        this.BackupSourceCollection();
-
-                        this._isSynchronizing = false;
+                            this._isSynchronizing = false;
+                        }
                     }              
                 }              
             }

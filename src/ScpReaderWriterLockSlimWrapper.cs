@@ -8,6 +8,7 @@ namespace De.Lantavo.Common
 	{
 		private readonly System.Threading.ReaderWriterLockSlim _slimReaderWriterLock;
 		private bool _disposed = false;
+		private bool _entered = false;
 
 		protected ScpReaderWriterLockSlimBasicWrapper(System.Threading.ReaderWriterLockSlim slimReaderWriterLock, ScpReaderWriterLockSlimMode mode)
 		{
@@ -61,7 +62,7 @@ namespace De.Lantavo.Common
 		{
 			if (!_disposed)
 			{
-				if (disposing)
+				if (disposing && _entered)
 				{
 					ExitMode();
 				}
@@ -78,6 +79,7 @@ namespace De.Lantavo.Common
 		protected void EnterMode()
 		{
 			Enter(Mode);
+			_entered = true;
 		}
 
 		protected void ExitMode()
