@@ -168,7 +168,11 @@ namespace De.Lantavo.Common.Tests
                     scope.Upgrade();
                     Assert.True(rwls.IsWriteLockHeld);
                     Assert.False(rwls.IsUpgradeableReadLockHeld);
-                    Assert.False(Task.Run(() => rwls.TryEnterReadLock(0)).Result);
+                    var readerEntered = true;
+                    var reader = new Thread(() => readerEntered = rwls.TryEnterReadLock(0));
+                    reader.Start();
+                    Assert.True(reader.Join(Bound));
+                    Assert.False(readerEntered);
                 }
                 Assert.False(rwls.IsWriteLockHeld);
 
@@ -321,6 +325,20 @@ namespace De.Lantavo.Common.Tests
         }
 
         [Fact]
+        public void Timer_runs_the_deferred_action_in_the_delay_before_the_single_work()
+        {
+            var log = new ConcurrentQueue<string>();
+            using (var timer = new ScpTimer("deferred", 300, ScpTimer.Infinite, false, ct => { log.Enqueue("work"); return Task.CompletedTask; }))
+            {
+                timer.Start();
+                timer.DeferTimerDelay(() => log.Enqueue("deferred"));
+                Assert.True(SpinWait.SpinUntil(() => !timer.IsRunning, Bound));
+                Assert.Equal(new[] { "deferred", "work" }, log);
+                Assert.Equal(1, timer.IterationNumber);
+            }
+        }
+
+        [Fact]
         public void TaskExtensions_deliver_results_and_unwrapped_exceptions()
         {
             var failing = Task.Run(new Func<int>(() => throw new InvalidOperationException("boom")));
@@ -351,6 +369,7 @@ namespace De.Lantavo.Common.Tests
             Assert.True(LantavoTarget.IdComparer.Equals(a, b));
             Assert.False(LantavoTarget.IdComparer.Equals(a, c));
             Assert.Equal(2, new HashSet<ILantavoTarget>(new[] { a, b, c }, LantavoTarget.IdComparer).Count);
+            Assert.Equal(0, LantavoTarget.IdComparer.GetHashCode(null));
             Assert.True(LantavoListEntry.IdComparer.Equals(new LantavoPlaceholder { Id = 3 }, new LantavoPlaceholder { Id = 3 }));
 
             var ignoreCase = new LantavoDelegateComparer<string>((x, y) => string.Equals(x, y, StringComparison.OrdinalIgnoreCase));
@@ -371,13 +390,14 @@ namespace De.Lantavo.Common.Tests
         [InlineData(false, false, true)]
         [InlineData(true, false, false)]
         [InlineData(false, true, false)]
-        public void TransformationComparer_treats_null_as_equal_only_to_null(bool firstSet, bool secondSet, bool equal)
+        public void Comparers_treat_null_as_equal_only_to_null(bool firstSet, bool secondSet, bool equal)
         {
             var first = firstSet ? new ScpInstalledPrinter { Id = 1 } : null;
             var second = secondSet ? new ScpInstalledPrinter { Id = 1 } : null;
 
             Assert.Equal(equal, LantavoTarget.IdComparer.Equals(first, second));
-            Assert.Equal(equal ? 0 : 1, LantavoTarget.IdComparer.GetHashCode(first ?? second));
+            var entry = new LantavoMailboxObject(1, "/x", 0, "x", true, false, null, "x");
+            Assert.Equal(equal, new LantavoMailboxObjectEqualityComparer().Equals(firstSet ? entry : null, secondSet ? entry : null));
         }
     }
 }
