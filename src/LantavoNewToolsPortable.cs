@@ -561,7 +561,7 @@ namespace De.Lantavo.Common
 			// Examples:       // "I am a {0} and people call me lantavo"   // 'a', "Error", (char)65
 			object?[] o = new object?[1 + args.Length];                 // "", "a", "Error", (char)65
 
-			o[0] = (format ?? String.Empty).Replace("{", "{{").Replace("}", "}}"); //        // "{0}", "\"{0}\"", "\"{1}\"", "{2}"
+			o[0] = format ?? String.Empty;                                          //        // "{0}", "\"{0}\"", "\"{1}\"", "{2}"
 			Array.Copy(args, 0, o, 1, args.Length);                                 //        // "{0}", "a", "Error", (char)65
 
 			string s = String.Empty;
@@ -2287,7 +2287,7 @@ namespace De.Lantavo.Common
 			foreach (T newItem in newCollection.ToList())
 			{
 				oldItermBefore = oldCollection.FirstOrDefault(x => comparer.Equals(x, newItem));
-				if (oldItermBefore != null)
+				if (oldCollection.Any(x => comparer.Equals(x, newItem)))
 				{
 					// Move item;
 					int oldIndex = oldCollection.IndexOf(oldItermBefore);
@@ -2847,7 +2847,7 @@ namespace De.Lantavo.Common
 			foreach (T newItem in newCollection.ToList())
 			{
 				oldItermBefore = oldList.FirstOrDefault(x => comparer.Equals(x, newItem));
-				if (oldItermBefore != null)
+				if (oldList.Any(x => comparer.Equals(x, newItem)))
 				{
 					// Move item;
 					int oldIndex = oldList.IndexOf(oldItermBefore);
@@ -3304,7 +3304,7 @@ namespace De.Lantavo.Common
 				{
 					doLoop = false;
 				}
-			} while (doLoop && ((maxReadCount == 0) || (nByte <= maxReadCount)));
+			} while (doLoop && ((maxReadCount == 0) || (nByte < maxReadCount)));
 
 			return nByte;
 		}
@@ -4413,9 +4413,9 @@ namespace De.Lantavo.Common
 				{
 					tempLastName = tempList.Last();
 
-					tempList.Remove(tempLastName);
+					tempList.RemoveAt(tempList.Count - 1);
 
-					tempFirstName = string.Join(",", tempList);
+					tempFirstName = string.Join(" ", tempList);
 				}
 
 				nameVariables = new Tuple<string?, string?>(tempFirstName, tempLastName);

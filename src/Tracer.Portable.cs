@@ -30,6 +30,7 @@ namespace De.Lantavo.Common
 		};
 
 		private const char TraceFieldDelimiter = '|';
+		private const string TraceDateTimeFormat = "dd.MM.yyyy  HH:mm:ss.fff";
 		private const char RelevantTimepointIndicator = '_';
 		private const char NonRelevantTimepointIndicator = '^';
 		private const string prefixTCH = "!!! TCH";
@@ -352,7 +353,7 @@ namespace De.Lantavo.Common
 		public static string Format(string format, params object[] args) { return LantavoNewToolsPortable.InvariantGuardedFormat(format, args); }
 		/// <param name="dateTime">DateTime.</param>
 		/// <returns>Formatted string.</returns>
-		public static string Format(DateTime dateTime) { return dateTime.ToString("dd.MM.yyyy  HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture); }
+		public static string Format(DateTime dateTime) { return dateTime.ToString(TraceDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
 
 
 		/// Use this method's result (via subsequent TraceThisCannotHappen() calls) in a finally block in order to determine
@@ -620,7 +621,7 @@ namespace De.Lantavo.Common
 				}
 				canParse = true;
 				relevantTimepoint = (values[0][0] != NonRelevantTimepointIndicator);
-				canParse &= DateTime.TryParse(values[1], traceCulture, System.Globalization.DateTimeStyles.None, out dateTime);
+				canParse &= DateTime.TryParseExact(values[1], TraceDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dateTime) || DateTime.TryParse(values[1], traceCulture, System.Globalization.DateTimeStyles.None, out dateTime);
 				canParse &= TryGetTraceLevelByChar(values[2][0], out level);
 				canParse &= int.TryParse(values[3], out threadId);
 				threadName = values[4];
