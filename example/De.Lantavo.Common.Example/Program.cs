@@ -14,6 +14,11 @@ namespace De.Lantavo.Common.Example
         {
             string text = args.Length > 0 ? args[0] : "Print and scan server";
 
+            string traceFile = Path.Combine(Path.GetTempPath(), "De.Lantavo.Common.Example", "trace.log");
+            var setting = new LantavoTracerSetting { Tracing = true, TraceLevels = LantavoTraceLevels.All, DirectFlush = true };
+            LantavoTracer.Init(new LantavoTracerCore(setting, traceFile));
+            LantavoTracer.TraceInfo("Example started with \"{0}\".", text);
+
             string obfuscated = LantavoNewToolsPortable.SimpleEncrypt(text);
             Console.WriteLine("ROT13 of \"{0}\": {1}", text, obfuscated);
             Console.WriteLine("Back again: {0}", LantavoNewToolsPortable.SimpleDecrypt(obfuscated));
@@ -21,6 +26,10 @@ namespace De.Lantavo.Common.Example
             string encrypted = LantavoCryptoHelper.EncryptString(text, "example password");
             Console.WriteLine("Encrypted with a password: {0}", encrypted);
             Console.WriteLine("Decrypted: {0}", LantavoCryptoHelper.DecryptString(encrypted, "example password"));
+
+            LantavoTracer.TraceInfo("Example finished.");
+            Console.WriteLine("Trace written to: {0}", string.Join(", ", LantavoTracer.TraceFilePaths));
+            LantavoTracer.Quit();
             return 0;
         }
     }

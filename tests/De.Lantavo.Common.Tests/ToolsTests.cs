@@ -191,7 +191,7 @@ namespace De.Lantavo.Common.Tests
 
         [Theory]
         [InlineData("Cher", "", "Cher")]
-        [InlineData("Ada Lovelace", "Ada", "Lovelace")]
+        [InlineData("  ", "", "")]
         [InlineData("Jan Peter Jan", "Jan Peter", "Jan")]
         public void J23_NameToFirstAndLastName_takes_the_last_word_as_last_name(string name, string first, string last)
         {
