@@ -811,6 +811,8 @@ namespace De.Lantavo.Common
                         {
                             currentSchema = currentSchema.Insert(oldHoldersFirstIndex, placeHolderChar);
                         }
+                        // The suffix now starts after the last '#' of the widened pattern.
+                        oldHoldersLastIndex = currentSchema.LastIndexOf(NumberPlaceholderChar);
                         resized = true;
                     }
                 

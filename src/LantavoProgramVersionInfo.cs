@@ -22,12 +22,9 @@ namespace De.Lantavo.Common {
     public LantavoProgramVersionInfo(LantavoProgramVersionInfo original) : this(){
       if (original == null) throw new ArgumentNullException("original");
       Id = original.Id;
-      // Reading original.Version.Major throws NullReferenceException if the original's Version
+      // Cloning throws NullReferenceException if the original's Version
       // property holds null.
-      Version = new Version(original.Version.Major,
-                                                 original.Version.Minor,
-                                                 original.Version.Build,
-                                                 original.Version.Revision);
+      Version = (Version)original.Version.Clone();
       DisplayName = original.DisplayName;
     }
 

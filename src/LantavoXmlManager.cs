@@ -37,7 +37,10 @@ namespace De.Lantavo.Common
             Indent = true,
             IndentChars = "  ",
             NewLineOnAttributes = false,
-            NewLineHandling = NewLineHandling.Entitize
+            NewLineHandling = NewLineHandling.Entitize,
+            // The writer closes the stream it writes to, so TrySave's file is flushed and
+            // released when its writer is disposed.
+            CloseOutput = true
         };
 
         /// <summary>
@@ -531,7 +534,9 @@ namespace De.Lantavo.Common
                 try
                 {
                     memoryStream = new MemoryStream();
-                    using (var streamWriter = new StreamWriter(memoryStream, Encoding.UTF8))
+                    // UTF-8 without a byte order mark, so the string starts with the XML
+                    // declaration and parses back.
+                    using (var streamWriter = new StreamWriter(memoryStream, new UTF8Encoding(false)))
                     {
                         memoryStream = null;
                         // A new XmlSerializer is built on every call for T and extraTypes.

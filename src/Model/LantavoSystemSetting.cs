@@ -192,9 +192,9 @@ namespace De.Lantavo.Common.Model {
 			// The card-reader sub-setting is the only one whose source is checked for null: when
 			// other carries none, the current card-reader values are left untouched. It is also
 			// the only merge given a mode argument, passed as
-			// LantavoCardReaderSettingMergeMode.Unknown.
+			// LantavoCardReaderSettingMergeMode.All, so both halves are taken.
 			if (other.CardReaderSetting != null) {
-				this.CardReaderSetting.Merge(other.CardReaderSetting, LantavoCardReaderSettingMergeMode.Unknown);
+				this.CardReaderSetting.Merge(other.CardReaderSetting, LantavoCardReaderSettingMergeMode.All);
 			}
 
 			this.WpdSetting.Merge(other.WpdSetting);
