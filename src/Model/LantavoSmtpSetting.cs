@@ -18,9 +18,9 @@ namespace De.Lantavo.Common.Model
         private const int DEFAULT_PORT = 25;
 
         /// <summary>
-        /// The SSL usage by default.
+        /// The SSL usage by default, as for the domain setting.
         /// </summary>
-        private const LantavoSslUsage DEFAULT_SSL_USAGE = LantavoSslUsage.Auto;
+        private const LantavoSslUsage DEFAULT_SSL_USAGE = LantavoSslUsage.NoSsl;
 
         public const string ServerPropertyName = "Server";
         public const string PortPropertyName = "Port";
