@@ -2,9 +2,9 @@
  * Turns a LantavoScannerStatus into flag sets for the GUI: Errors, Warnings and Activities, each
  * raising PropertyChanged when it gets a different value. The constructors and
  * UpdateScannerStateInfo share one path. It stores the status and rebuilds the flags from the
- * button and hardware states, but only when the new status has state bits the stored one lacks.
+ * button and hardware states, but only when one of the new states differs from the stored one.
  * Warnings are always reset to none, and the document state never adds a flag. ValueEquals
- * compares two instances using the same bit test plus all three flag sets.
+ * compares two instances by their states plus all three flag sets.
  */
 namespace De.Lantavo.Common {
   using System;
@@ -97,14 +97,12 @@ namespace De.Lantavo.Common {
     public void UpdateScannerStateInfo(LantavoScannerStatus scannerStatus) {
       if (scannerStatus == null) throw new ArgumentNullException("scannerStatus");
 
-      // A new status is applied only if one of its states has a bit the stored status lacks.
-      // Example: with stored bits 0110 and new bits 0010, the AND gives 0010, which equals the new
-      // value, so nothing changes. New bits 1000 give 0000 and cause an update. Changes to
-      // FirmwareVersion or SerialNumber alone are ignored.
+      // A new status is applied only if one of its states differs from the stored status.
+      // Changes to FirmwareVersion or SerialNumber alone are ignored.
       if ((_scannerStatus == null)
-          || ((_scannerStatus.ButtonStatus & scannerStatus.ButtonStatus) != scannerStatus.ButtonStatus)
-          || ((_scannerStatus.DocumentStatus & scannerStatus.DocumentStatus) != scannerStatus.DocumentStatus)
-          || ((_scannerStatus.HardwareStatus & scannerStatus.HardwareStatus) != scannerStatus.HardwareStatus)
+          || (_scannerStatus.ButtonStatus != scannerStatus.ButtonStatus)
+          || (_scannerStatus.DocumentStatus != scannerStatus.DocumentStatus)
+          || (_scannerStatus.HardwareStatus != scannerStatus.HardwareStatus)
         ) {
         this._scannerStatus = scannerStatus;
 
@@ -170,12 +168,9 @@ namespace De.Lantavo.Common {
       if (otherStatus == null) {
         return false;
       }
-      // The bit test runs in one direction only: this instance matches when its states contain
-      // every bit of the other's states. So a.ValueEquals(b) can be true while b.ValueEquals(a) is
-      // false.
-      if (((this._scannerStatus.ButtonStatus & otherStatus._scannerStatus.ButtonStatus) != otherStatus._scannerStatus.ButtonStatus)
-          || ((_scannerStatus.DocumentStatus & otherStatus._scannerStatus.DocumentStatus) != otherStatus._scannerStatus.DocumentStatus)
-          || ((_scannerStatus.HardwareStatus & otherStatus._scannerStatus.HardwareStatus) != otherStatus._scannerStatus.HardwareStatus)
+      if ((this._scannerStatus.ButtonStatus != otherStatus._scannerStatus.ButtonStatus)
+          || (_scannerStatus.DocumentStatus != otherStatus._scannerStatus.DocumentStatus)
+          || (_scannerStatus.HardwareStatus != otherStatus._scannerStatus.HardwareStatus)
       ) {
         return false;
       }

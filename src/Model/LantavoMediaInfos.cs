@@ -417,7 +417,7 @@ namespace De.Lantavo.Common.Model
                 return false;
             }
             if (ReferenceEquals(this, other)) {
-                return false;
+                return true;
             }
             if (GetType() != other.GetType()) {
                 return false;

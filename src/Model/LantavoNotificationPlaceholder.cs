@@ -48,7 +48,7 @@ namespace De.Lantavo.Common.Model
 
         public override bool ValueEquals(LantavoPlaceholder other, bool ignoreId, bool ignoreIsActive)
         {     
-            if (!base.ValueEqualsBase(other, ignoreId, ignoreIsActive))
+            if (!base.ValueEquals(other, ignoreId, ignoreIsActive))
             {
                 return false;
             }
@@ -97,12 +97,12 @@ namespace De.Lantavo.Common.Model
 
         public override bool CopyContentFrom(LantavoPlaceholder sourceEntry, bool ignoreId)
         {
-            if (!CopyContentFromBase(sourceEntry, ignoreId))
+            if (!base.CopyContentFrom(sourceEntry, ignoreId))
             {
                 return false;
             }
 
-            // The type check runs only after CopyContentFromBase has succeeded, so any changes it
+            // The type check runs only after the base copy has succeeded, so any changes it
             // made stay in place when a source of another placeholder type makes this return false
             // with NotificationEvents unchanged.
             var notificationPlaceholderSource = sourceEntry as LantavoNotificationPlaceholder;

@@ -207,7 +207,29 @@ namespace De.Lantavo.Common.Model
           CounterG.Merge(other.CounterG);
         }
 
-        PreventiveMaintenance = other.PreventiveMaintenance;
+        if (other.PreventiveMaintenance != null)
+        {
+          if (PreventiveMaintenance == null)
+          {
+            PreventiveMaintenance = new ObservableCollection<LantavoOpenApiPreventiveMaintenanceCounter>();
+          }
+
+          while (PreventiveMaintenance.Count > other.PreventiveMaintenance.Count)
+          {
+            PreventiveMaintenance.RemoveAt(PreventiveMaintenance.Count - 1);
+          }
+
+          for (int i = 0; i < other.PreventiveMaintenance.Count; i++)
+          {
+            if (i == PreventiveMaintenance.Count)
+            {
+              PreventiveMaintenance.Add(new LantavoOpenApiPreventiveMaintenanceCounter());
+            }
+
+            PreventiveMaintenance[i].Value = other.PreventiveMaintenance[i].Value;
+            PreventiveMaintenance[i].Maximum = other.PreventiveMaintenance[i].Maximum;
+          }
+        }
 
         TotalCounter = other.TotalCounter;
 

@@ -3,7 +3,7 @@
 namespace De.Lantavo.Common.Model {
 
     /// <summary>
-    /// A connection to a printer through its OpenAPI, reached at <see cref="Address"/>.
+    /// A connection to a printer through its OpenAPI, reached by <see cref="Hostname"/>.
     /// </summary>
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -11,36 +11,36 @@ namespace De.Lantavo.Common.Model {
     [System.Runtime.Serialization.DataContractAttribute(Name = "ScpConnectionOpenApi", Namespace="http://tempuri.org/ScpXml.xsd")]
     public class ScpConnectionOpenApi : LantavoConnectionBase {
 
-        private string _address;
+        private string _hostname;
 
         public override bool ValueEquals(LantavoConnectionBase other) {
             if (!base.ValueEquals(other)) {
                 return false;
             }
 
-            return string.Compare(Address, ((ScpConnectionOpenApi)other).Address, System.StringComparison.Ordinal) == 0;
+            return string.Compare(Hostname, ((ScpConnectionOpenApi)other).Hostname, System.StringComparison.Ordinal) == 0;
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public string Address {
+        public string Hostname {
             get {
-                return _address;
+                return _hostname;
             }
             set {
-                if (_address != value) {
-                    _address = value;
-                    OnPropertyChanged(nameof(Address));
+                if (_hostname != value) {
+                    _hostname = value;
+                    OnPropertyChanged(nameof(Hostname));
                 }
             }
         }
 
-        public override bool IsComplete => !string.IsNullOrEmpty(Address);
+        public override bool IsComplete => !string.IsNullOrEmpty(Hostname);
 
         public override void UpdateFrom(LantavoConnectionBase other) {
             if (other is ScpConnectionOpenApi otherOpenApi) {
                 Active = otherOpenApi.Active;
-                Address = otherOpenApi.Address;
+                Hostname = otherOpenApi.Hostname;
             }
         }
     }
