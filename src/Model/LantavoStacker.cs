@@ -25,6 +25,10 @@ namespace De.Lantavo.Common.Model {
 		
 		private LantavoPageDeliveryOrientation _orientation;
 
+		public override bool ValueEquals(LantavoFinishingDeviceBase other) {
+			return ValueEquals(other as LantavoStacker);
+		}
+
 		public bool ValueEquals(LantavoStacker other) {
 			if (other == null) {
 				return false;
@@ -56,13 +60,15 @@ namespace De.Lantavo.Common.Model {
 			return true;
 		}
 
-		public void Merge(LantavoStacker other, LantavoUpdateMode updateMode) {
+		public override void Merge(LantavoFinishingDeviceBase other, LantavoUpdateMode updateMode) {
 			if (other == null) {
 				throw new ArgumentNullException("other");
 			}
 			base.Merge(other, updateMode);
 			
-			this.RemainingCapacity.Merge(other.RemainingCapacity, updateMode);
+			if (other is LantavoStacker otherStacker) {
+				this.RemainingCapacity.Merge(otherStacker.RemainingCapacity, updateMode);
+			}
 		}
 
 		public override void ResetContent(LantavoUpdateMode updateMode) {

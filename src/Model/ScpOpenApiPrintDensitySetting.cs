@@ -45,7 +45,7 @@ namespace De.Lantavo.Common.Model
                 var retVal = Density.FirstOrDefault(x => x.Mode == key);
                 if (retVal == null)
                 {
-                    retVal = new LantavoOpenApiPrintDensityAssignment();
+                    retVal = new LantavoOpenApiPrintDensityAssignment { Mode = key };
                     Density.Add(retVal);
                 }
                 retVal.Merge(value);

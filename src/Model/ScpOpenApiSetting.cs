@@ -775,7 +775,7 @@ namespace De.Lantavo.Common.Model {
             {
                 return false;
             }
-            if ((HeadJointAdjustment.SequenceEqual(other.HeadJointAdjustment) != true))
+            if (HeadJointAdjustment.Count != other.HeadJointAdjustment.Count || HeadJointAdjustment.Where((h, i) => !h.ValueEquals(other.HeadJointAdjustment[i])).Any())
             {
                 return false;
             }

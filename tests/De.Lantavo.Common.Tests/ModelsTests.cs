@@ -31,6 +31,10 @@ namespace De.Lantavo.Common.Tests
             feeder.LoadedMedia.MediaSize.X = sizeX;
             feeder.LoadedMedia.MediaSize.Y = 99999;
             state.Feeders.Add(feeder);
+            state.FinishingDevices.Stacker = new LantavoStacker { Index = 1 };
+            state.Stacker.RemainingCapacity.Unit = LantavoFeederUnit.Meters;
+            state.Stacker.RemainingCapacity.Capacity = 50;
+            state.Stacker.RemainingCapacity.Value = level / 10;
             state.MediaSizes.MediaSizes.Add(new LantavoMediaSize { Id = 7, DisplayName = "A0", X = sizeX, Y = 1189, CutType = LantavoMediaCutType.CutPaper });
             return state;
         }
@@ -153,7 +157,9 @@ namespace De.Lantavo.Common.Tests
             Assert.True(current.ColorantCartridges[0].ValueEquals(snapshot.ColorantCartridges[0]));
             Assert.True(current.Feeders[0].ValueEquals(snapshot.Feeders[0]));
             Assert.False(current.MediaSizes.ValueEquals(snapshot.MediaSizes));
+            Assert.True(current.Stacker.ValueEquals(snapshot.Stacker));
             Assert.Equal(0.75, current.ColorantCartridges[0].Level.LevelFraction);
+            Assert.Equal(0.3, current.Stacker.RemainingCapacity.RemainingPaperFraction);
 
             var fixedSnapshot = State(ScpPrinterErrors.WasteFull, 10, "M1", 610);
             current.Merge(fixedSnapshot, LantavoUpdateMode.Fixed);
@@ -192,6 +198,27 @@ namespace De.Lantavo.Common.Tests
             Assert.Equal("123456789012", type);
             Assert.Equal("42", id);
             Assert.Throws<ArgumentException>(() => LantavoPrinterStatePrinterSpecificOpenApi.MediaTypeAndIdToMediaGuid("x", "1"));
+        }
+
+        [Fact]
+        public void J64_OpenApi_settings_snapshots_merged_twice_compare_equal()
+        {
+            var current = new LantavoPrinterStateInfo();
+            current.EnsureCollectionPropertiesCreatedRecursively();
+            foreach (short k in new short[] { 2, 5 })
+            {
+                var snapshot = new LantavoPrinterStateInfo();
+                snapshot.EnsureCollectionPropertiesCreatedRecursively();
+                var setting = snapshot.PrinterSpecific.PrinterStatePrinterSpecificOpenApi.Setting;
+                setting.PrintDensityRip.ActiveDensity = LantavoOpenApiPrintDensity.Dark;
+                setting.PrintDensityRip.Density.Add(new LantavoOpenApiPrintDensityAssignment { Mode = LantavoOpenApiPrintDensity.Dark, ValueK = k });
+                setting.PrintDensityRip.Density.Add(new LantavoOpenApiPrintDensityAssignment { Mode = LantavoOpenApiPrintDensity.Low, ValueK = 1 });
+                setting.HeadJointAdjustment.Add(new LantavoOpenApiHeadJointSetting { Left = k, Right = -k });
+
+                current.Merge(snapshot);
+
+                Assert.True(current.PrinterSpecific.PrinterStatePrinterSpecificOpenApi.Setting.ValueEquals(setting));
+            }
         }
 
         [Fact]
