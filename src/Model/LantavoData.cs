@@ -61,6 +61,7 @@ namespace De.Lantavo.Common.Model
         private ScpExitTrayLocation _location;
 
         public LantavoExitTray() {
+            this._productInfo = new ScpHardwareProductInfo();
             this._state = new LantavoExitTrayState();
             this._maximumSize = new LantavoSizeTupleBidi();
             this._installed = new LantavoInstallInfoBidi();

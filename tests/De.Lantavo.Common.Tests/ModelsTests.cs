@@ -31,6 +31,9 @@ namespace De.Lantavo.Common.Tests
             feeder.LoadedMedia.MediaSize.X = sizeX;
             feeder.LoadedMedia.MediaSize.Y = 99999;
             state.Feeders.Add(feeder);
+            var tray = new LantavoExitTray { Index = 1, Location = ScpExitTrayLocation.Rear };
+            tray.Installed.Installed = true;
+            state.ExitTray.Add(tray);
             state.FinishingDevices.Stacker = new LantavoStacker { Index = 1 };
             state.Stacker.RemainingCapacity.Unit = LantavoFeederUnit.Meters;
             state.Stacker.RemainingCapacity.Capacity = 50;
@@ -142,6 +145,29 @@ namespace De.Lantavo.Common.Tests
             Assert.True(copy.ValueEquals(list.MediaSizes[1]));
             Assert.Equal(LantavoOrientation.Portrait, copy.Orientation);
             Assert.Equal(2.0, LantavoMediaSize.CalculateScalingFactor(copy, new LantavoMediaSize { X = 594 }));
+
+            var media = new LantavoMediaInfo { MediaId = 12, DisplayName = "Bond" };
+            media.SystemTags.Add(1);
+            foreach (int id in new[] { 3, 1 })
+            {
+                var version = new LantavoMediaInfoVersion { Id = id, DisplayName = "v" + id };
+                version.MediaType.MediaTypeParameter = "PAPER";
+                version.MediaType.MediaSubTypeParameter = "BOND";
+                version.MediaColorantCompatibilities.Add(new LantavoMediaColorantCompatibility());
+                media.MediaInfoVersions.Add(version);
+            }
+            var mediaCopy = new LantavoMediaInfo(media);
+            Assert.NotSame(media.MediaInfoVersions[0], mediaCopy.MediaInfoVersions[0]);
+            Assert.Equal(3, mediaCopy.ActiveMediaInfoVersion().Id);
+            Assert.False(mediaCopy.IsTemplate);
+            Assert.Equal(new[] { 1 }, mediaCopy.GetAllTags());
+            Assert.True(mediaCopy.ActiveMediaInfoVersion().MediaType.FitsFullMediaType("paper", "bond"));
+            var clone = media.MediaInfoVersions[0].CloneWithoutColorantCompatibilities();
+            Assert.Null(clone.MediaColorantCompatibilities);
+            Assert.Equal("v3", clone.DisplayName);
+            media.DisplayName = "Bond 80";
+            mediaCopy.Merge(media);
+            Assert.Equal("Bond 80", mediaCopy.DisplayName);
         }
 
         [Fact]
@@ -158,6 +184,7 @@ namespace De.Lantavo.Common.Tests
             Assert.True(current.Feeders[0].ValueEquals(snapshot.Feeders[0]));
             Assert.False(current.MediaSizes.ValueEquals(snapshot.MediaSizes));
             Assert.True(current.Stacker.ValueEquals(snapshot.Stacker));
+            Assert.True(current.ExitTray[0].ValueEquals(snapshot.ExitTray[0]));
             Assert.Equal(0.75, current.ColorantCartridges[0].Level.LevelFraction);
             Assert.Equal(0.3, current.Stacker.RemainingCapacity.RemainingPaperFraction);
 
@@ -269,6 +296,9 @@ namespace De.Lantavo.Common.Tests
             Assert.Equal(841, Assert.Single(sizes).Width);
             Assert.Equal(841, printer.GetSizes("other", ScpFeederType.Any, -1).Single().Width);
             Assert.Equal(3, printer.PrinterMillimeterBorder(ScpMarginType.Fullbleed).Top);
+            Assert.Equal(ScpExitTrayLocation.Default | ScpExitTrayLocation.Rear, printer.GetAvailableExitTrayLocations());
+            printer.ExitTrayConfiguration.InactiveExitTrays = ScpExitTrayLocation.Rear;
+            Assert.Equal(ScpExitTrayLocation.Default, printer.GetAvailableExitTrayLocations());
 
             printer.MediaTypeSlots = ScpMediaTypeSlots.EmptyValidInstance();
             Assert.True(printer.MediaTypeSlots.IsValid());
