@@ -394,5 +394,77 @@ namespace De.Lantavo.Common.Tests
             Assert.Equal(1.0, factors[5]);
             Assert.Equal(factors.OrderBy(x => x), factors);
         }
+
+        [Theory]
+        [InlineData(ScpFeederType.Roll, LantavoMediaCutType.RollPaper, true, false, 0, true)]
+        [InlineData(ScpFeederType.Roll, LantavoMediaCutType.CutPaper, true, false, 0, false)]
+        [InlineData(ScpFeederType.MultiSheet, LantavoMediaCutType.CutPaper, true, false, 0, true)]
+        [InlineData(ScpFeederType.Manual, LantavoMediaCutType.CutPaper, true, false, 0, false)]
+        [InlineData(ScpFeederType.Sheet, LantavoMediaCutType.CutPaper, false, false, 0, false)]
+        [InlineData(ScpFeederType.Sheet, LantavoMediaCutType.CutPaper, true, true, 0, false)]
+        [InlineData(ScpFeederType.Sheet, LantavoMediaCutType.CutPaper, true, false, 400, false)]
+        [InlineData(ScpFeederType.Roll, LantavoMediaCutType.RollPaper, true, false, 400, true)]
+        public void Feeder_takes_a_media_size_only_by_type_favourite_exclusion_and_maximum(ScpFeederType type, LantavoMediaCutType cut, bool favorite, bool excluded, double maxY, bool expected)
+        {
+            var feeder = new LantavoFeeder { Index = 2, Type = type };
+            if (maxY > 0)
+            {
+                feeder.MaximumSize = new LantavoSizeTupleBidi { X = 1000, Y = maxY, UpdateMode = LantavoUpdateMode.Fixed };
+            }
+            var size = new LantavoMediaSize { X = 297, Y = 420, CutType = cut, IsFavorite = favorite };
+            if (excluded)
+            {
+                size.ExcludedFeeders.Add(2);
+            }
+
+            Assert.Equal(expected, feeder.MediaSizePossible(size));
+        }
+
+        [Theory]
+        [InlineData(ScpCartridgeUnit.Milliliters, 50, 200, 0.25)]
+        [InlineData(ScpCartridgeUnit.Milligrams, 300, 200, -1)]
+        [InlineData(ScpCartridgeUnit.Percentage, 40, 0, 0.4)]
+        [InlineData(ScpCartridgeUnit.Milliliters, 50, 0, -1)]
+        [InlineData(ScpCartridgeUnit.Liter, 1, 2, -1)]
+        public void Cartridge_level_fraction_by_unit_and_notice_on_change(ScpCartridgeUnit unit, double level, double capacity, double expected)
+        {
+            var cartridge = new ScpCartridgeLevel { Unit = unit, Level = level, Capacity = capacity };
+            Assert.Equal(expected, cartridge.LevelFraction);
+            Assert.Equal(expected >= 0, cartridge.LevelFractionValid);
+
+            var changed = new List<string>();
+            cartridge.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            cartridge.Level = level + 1;
+            Assert.Contains(ScpCartridgeLevel.LevelFractionPropertyName, changed);
+        }
+
+        [Theory]
+        [InlineData(LantavoScannerHardwareState.ScannerInitializing, LantavoScannerHardwareState.ScannerHardwareError, LantavoScannerErrors.ScannerHardwareError, (LantavoScannerActivities)0)]
+        [InlineData(LantavoScannerHardwareState.ScannerDocumentJam, LantavoScannerHardwareState.ScannerHardwareBusy, (LantavoScannerErrors)0, LantavoScannerActivities.ScannerHardwareBusy)]
+        [InlineData(LantavoScannerHardwareState.ScannerReady, LantavoScannerHardwareState.Unknown, (LantavoScannerErrors)0, (LantavoScannerActivities)0)]
+        public void Scanner_state_takes_every_changed_hardware_report(LantavoScannerHardwareState from, LantavoScannerHardwareState to, LantavoScannerErrors errors, LantavoScannerActivities activities)
+        {
+            var info = new LantavoScannerStateInfo(new LantavoScannerStatus { HardwareStatus = from });
+            int notices = 0;
+            info.PropertyChanged += (s, e) => notices++;
+
+            info.UpdateScannerStateInfo(new LantavoScannerStatus { HardwareStatus = to });
+
+            Assert.Equal(errors, info.Errors);
+            Assert.Equal(activities, info.Activities);
+            Assert.True(notices > 0);
+            Assert.True(info.ValueEquals(new LantavoScannerStateInfo(new LantavoScannerStatus { HardwareStatus = to })));
+        }
+
+        [Fact]
+        public void Media_type_slots_are_invalid_with_a_missing_slot_and_connections_without_host_are_incomplete()
+        {
+            var slots = ScpMediaTypeSlots.EmptyValidInstance();
+            slots.Entry.RemoveAt(7);
+            Assert.False(slots.IsValid());
+
+            Assert.False(new ScpConnectionOpenApi().IsComplete);
+            Assert.Throws<ArgumentNullException>(() => LantavoListEntry.SortComparer.Compare(Placeholder(1, "a", 1), null));
+        }
     }
 }
