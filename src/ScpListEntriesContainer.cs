@@ -9,7 +9,7 @@ namespace De.Lantavo.Common
     using De.Lantavo.Common.Model;
 
     /// <summary>
-    /// Contains a list of <see cref="IScpListEntry"/>.
+    /// Contains a list of <see cref="ILantavoListEntry"/>.
     /// </summary>
     [DebuggerDisplay("Count = {Entries.Count}")]
     [DataContract]

@@ -21,7 +21,6 @@ namespace De.Lantavo.Common.Model {
             return string.Compare(Hostname, ((ScpConnectionOpenApi)other).Hostname, System.StringComparison.Ordinal) == 0;
         }
 
-        [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Hostname {
             get {

@@ -42,6 +42,17 @@ namespace De.Lantavo.Common.Tests
             return state;
         }
 
+        private static LantavoFolderInfo FolderInfo(params int[] indexes)
+        {
+            var info = new LantavoFolderInfo();
+            info.EnsureCollectionPropertiesCreated();
+            foreach (int index in indexes)
+            {
+                info.Programs.Add(new LantavoFoldingProgram { Index = index, DisplayName = "P" + index });
+            }
+            return info;
+        }
+
         [Fact]
         public void J59_List_entries_compare_sort_copy_and_export_only_enabled_entries()
         {
@@ -367,6 +378,21 @@ namespace De.Lantavo.Common.Tests
             zoom.Merge(new ScpMediaZoom(4) { ZoomX = 1.05 });
             Assert.Equal(4, zoom.MediaId);
             Assert.Equal(1.05, zoom.ZoomX);
+
+            var key = new LantavoKeyCodeData(7, new[] { Tuple.Create(true, "Scan") }, "AB-CD");
+            Assert.Equal("ABCD", key.KeyCode);
+            int objectChanged = 0;
+            key.ObjectChanged += (s, e) => objectChanged++;
+            key.Merge(null);
+            key.Merge(null);
+            Assert.Equal(0, key.Psn);
+            Assert.Equal(1, objectChanged);
+
+            var folder = new LantavoFolderInfo();
+            folder.Merge(FolderInfo(1, 2), LantavoUpdateMode.Bidi);
+            folder.Merge(FolderInfo(2, 3), LantavoUpdateMode.Bidi);
+            Assert.Equal(new[] { 2, 3 }, folder.Programs.Select(x => x.Index).OrderBy(x => x));
+            Assert.True(folder.ValueEquals(FolderInfo(3, 2)));
 
             var placement = new LantavoPlacement();
             placement.Merge(new LantavoPlacement { MaximumWastage = 12.5 });
