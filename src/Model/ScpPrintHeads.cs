@@ -20,6 +20,7 @@ namespace De.Lantavo.Common.Model {
         private LantavoUpdateMode _updateMode;
         
         public ScpPrintHeads() {
+            this._printHead = new ObservableCollection<ScpPrintHead>();
             this._updateMode = LantavoUpdateMode.Bidi;
         }
         

@@ -34,6 +34,8 @@ namespace De.Lantavo.Common.Tests
             var tray = new LantavoExitTray { Index = 1, Location = ScpExitTrayLocation.Rear };
             tray.Installed.Installed = true;
             state.ExitTray.Add(tray);
+            state.PrintHeads = new ScpPrintHeads();
+            state.PrintHeads.PrintHead.Add(new ScpPrintHead { Index = mediaId + level });
             state.FinishingDevices.Stacker = new LantavoStacker { Index = 1 };
             state.Stacker.RemainingCapacity.Unit = LantavoFeederUnit.Meters;
             state.Stacker.RemainingCapacity.Capacity = 50;
@@ -196,6 +198,7 @@ namespace De.Lantavo.Common.Tests
             Assert.False(current.MediaSizes.ValueEquals(snapshot.MediaSizes));
             Assert.True(current.Stacker.ValueEquals(snapshot.Stacker));
             Assert.True(current.ExitTray[0].ValueEquals(snapshot.ExitTray[0]));
+            Assert.Equal(snapshot.PrintHeads.PrintHead.Select(x => x.Index), current.PrintHeads.PrintHead.Select(x => x.Index));
             Assert.Equal(0.75, current.ColorantCartridges[0].Level.LevelFraction);
             Assert.Equal(0.3, current.Stacker.RemainingCapacity.RemainingPaperFraction);
 
