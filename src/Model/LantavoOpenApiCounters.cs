@@ -207,28 +207,17 @@ namespace De.Lantavo.Common.Model
           CounterG.Merge(other.CounterG);
         }
 
-        if (other.PreventiveMaintenance != null)
+        // Entries are copied, so a later reset of other leaves these counters as they are
+        if (PreventiveMaintenance == null)
         {
-          if (PreventiveMaintenance == null)
-          {
-            PreventiveMaintenance = new ObservableCollection<LantavoOpenApiPreventiveMaintenanceCounter>();
-          }
+          PreventiveMaintenance = new ObservableCollection<LantavoOpenApiPreventiveMaintenanceCounter>();
+        }
 
-          while (PreventiveMaintenance.Count > other.PreventiveMaintenance.Count)
-          {
-            PreventiveMaintenance.RemoveAt(PreventiveMaintenance.Count - 1);
-          }
+        PreventiveMaintenance.Clear();
 
-          for (int i = 0; i < other.PreventiveMaintenance.Count; i++)
-          {
-            if (i == PreventiveMaintenance.Count)
-            {
-              PreventiveMaintenance.Add(new LantavoOpenApiPreventiveMaintenanceCounter());
-            }
-
-            PreventiveMaintenance[i].Value = other.PreventiveMaintenance[i].Value;
-            PreventiveMaintenance[i].Maximum = other.PreventiveMaintenance[i].Maximum;
-          }
+        foreach (var counter in other.PreventiveMaintenance ?? new ObservableCollection<LantavoOpenApiPreventiveMaintenanceCounter>())
+        {
+          PreventiveMaintenance.Add(new LantavoOpenApiPreventiveMaintenanceCounter { Value = counter.Value, Maximum = counter.Maximum });
         }
 
         TotalCounter = other.TotalCounter;
