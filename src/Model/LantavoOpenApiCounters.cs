@@ -207,7 +207,18 @@ namespace De.Lantavo.Common.Model
           CounterG.Merge(other.CounterG);
         }
 
-        PreventiveMaintenance = other.PreventiveMaintenance;
+        // Entries are copied, so a later reset of other leaves these counters as they are
+        if (PreventiveMaintenance == null)
+        {
+          PreventiveMaintenance = new ObservableCollection<LantavoOpenApiPreventiveMaintenanceCounter>();
+        }
+
+        PreventiveMaintenance.Clear();
+
+        foreach (var counter in other.PreventiveMaintenance ?? new ObservableCollection<LantavoOpenApiPreventiveMaintenanceCounter>())
+        {
+          PreventiveMaintenance.Add(new LantavoOpenApiPreventiveMaintenanceCounter { Value = counter.Value, Maximum = counter.Maximum });
+        }
 
         TotalCounter = other.TotalCounter;
 
