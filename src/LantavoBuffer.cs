@@ -70,15 +70,11 @@ namespace De.Lantavo.Common
 		/// <summary>
 		/// Adds a byte to the buffer.
 		/// </summary>
-		/// <returns>false when the buffer is full and the byte was not added.</returns>
+		/// <returns>false when the buffer is full with this byte and has no room for the next one.</returns>
 		public bool AddByte(byte value)
 		{
-			if (ReadWriteCount >= Bytes.Length)
-			{
-				return false;
-			}
 			Bytes[ReadWriteCount++] = value;
-			return true;
+			return ReadWriteCount < Bytes.Length;
 		}
 
 		/// <summary>

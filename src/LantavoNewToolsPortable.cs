@@ -1155,7 +1155,7 @@ namespace De.Lantavo.Common
 
 			try
 			{
-				key = dictionary.Single(kv => predicate(kv.Value)).Key;
+				key = dictionary.First(kv => predicate(kv.Value)).Key;
 				succeeded = true;
 			}
 			catch (InvalidOperationException)
@@ -4295,7 +4295,7 @@ namespace De.Lantavo.Common
 			{
 				throw new ArgumentNullException("value");
 			}
-			if (offset < 0 || offset >= value.Length - 1)
+			if (offset < 0 || offset >= value.Length)
 			{
 				throw new ArgumentException("Value is not in range", "offset");
 			}
@@ -4340,7 +4340,7 @@ namespace De.Lantavo.Common
 			{
 				throw new ArgumentNullException("value");
 			}
-			if (offset < 0 || offset >= value.Length - 1)
+			if (offset < 0 || offset >= value.Length)
 			{
 				throw new ArgumentException("Value is not in range", "offset");
 			}

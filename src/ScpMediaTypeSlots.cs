@@ -58,7 +58,7 @@ namespace De.Lantavo.Common {
         
         /// <remarks/>
         [System.Runtime.Serialization.DataMember()]
-        public LantavoHeader LantavoHeader {
+        public LantavoHeader ScpHeader {
             get {
                 return this._scpHeader;
             }

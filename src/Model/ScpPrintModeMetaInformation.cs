@@ -25,7 +25,7 @@ namespace De.Lantavo.Common.Model {
             }
 
             [DataMemberAttribute()]
-            public LantavoHeader LantavoHeader {
+            public LantavoHeader ScpHeader {
                 get {
                     return this._scpHeader;
                 }

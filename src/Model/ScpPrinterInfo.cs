@@ -41,7 +41,7 @@ namespace De.Lantavo.Common.Model
 
     /// <remarks/>
     [DataMember]
-    public LantavoHeader LantavoHeader
+    public LantavoHeader ScpHeader
     {
       get
       {
@@ -54,7 +54,7 @@ namespace De.Lantavo.Common.Model
         if (_scpHeader == null || !_scpHeader.Equals(value))
         {
           _scpHeader = value;
-          OnPropertyChanged(nameof(LantavoHeader));
+          OnPropertyChanged(nameof(ScpHeader));
         }
 
       }

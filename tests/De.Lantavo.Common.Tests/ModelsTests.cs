@@ -283,6 +283,10 @@ namespace De.Lantavo.Common.Tests
             entry.Lpi.CalibrationRelevant = true;
             var meta = new ScpPrintModeMetaInformation();
             meta.DitherPatternMetaInformation.Add(entry);
+            string notice = null;
+            meta.PropertyChanged += (s, e) => notice = e.PropertyName;
+            meta.ScpHeader = new LantavoHeader();
+            Assert.Equal(nameof(meta.ScpHeader), notice);
             var job = v1.Clone();
             Assert.Same(v1, mode.CalibratedPrintModeVersion(job, meta));
             job.Dithering.Lpi = 150;
@@ -316,6 +320,10 @@ namespace De.Lantavo.Common.Tests
             printer.MediaTypeSlots = ScpMediaTypeSlots.EmptyValidInstance();
             Assert.True(printer.MediaTypeSlots.IsValid());
             Assert.Equal(ScpMediaTypeSlots.NumberOfSlots, printer.AvailableMediaTypeSlots.Count());
+            var notices = new List<string>();
+            printer.MediaTypeSlots.PropertyChanged += (s, e) => notices.Add(e.PropertyName);
+            printer.MediaTypeSlots.ScpHeader = new LantavoHeader();
+            Assert.Equal(new[] { nameof(ScpMediaTypeSlots.ScpHeader) }, notices);
             ILantavoTarget target = printer;
             Assert.True(LantavoTarget.IdComparer.Equals(target, new ScpInstalledPrinter { Id = 8 }));
         }

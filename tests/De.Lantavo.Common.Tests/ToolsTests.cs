@@ -287,6 +287,8 @@ namespace De.Lantavo.Common.Tests
             var colours = new Dictionary<string, int> { { "red", 1 }, { "green", 2 }, { "blue", 3 }, { "rot", 1 } };
             Assert.True(colours.TryGetKey(2, out string key));
             Assert.Equal("green", key);
+            Assert.True(colours.TryGetKey(1, out key));
+            Assert.Equal("red", key);
             Assert.Equal(new[] { "red", "rot" }, colours.GetKeys(1));
             Assert.Equal(new[] { "green", "blue" }, colours.GetKeys(v => v > 1));
 
@@ -386,6 +388,8 @@ namespace De.Lantavo.Common.Tests
             Assert.Equal(guid, LantavoNewToolsPortable.LongsToGuid(LantavoNewToolsPortable.GuidToLongs(guid)));
             Assert.Equal(0x0201L, new byte[] { 0x02, 0x01, 0x00 }.BytesToInt64(0, 2));
             Assert.Equal(0x0102L, new byte[] { 0x02, 0x01, 0x00 }.BytesToInt64Reverse(0, 2));
+            Assert.Equal(3L, new byte[] { 1, 2, 3 }.BytesToInt64(2, 1));
+            Assert.Equal(7L, new byte[] { 7 }.BytesToInt64Reverse(0, 1));
             byte[] sid = "S-1-5-21-1004336348-1177238915-682003330-512".ConvertSidStringToSidByteArray();
             Assert.Equal(28, sid.Length);
             Assert.Equal("S-1-5-21-1004336348-1177238915-682003330-512", sid.ConvertSidByteArrayToSidString());
@@ -422,6 +426,12 @@ namespace De.Lantavo.Common.Tests
             try
             {
                 string path = Path.Combine(dir, "lines.txt");
+                File.WriteAllBytes(path, Encoding.UTF8.GetBytes(new string('y', 5000)));
+                using (var reader = new LantavoFileStreamWrapper(File.OpenRead(path)))
+                using (var buffer = new LantavoBufferStream("utf-8", new MemoryStream(), false))
+                {
+                    Assert.Equal(new string('y', 5000), reader.ReadEncodedLine(buffer, 0) + reader.ReadEncodedLine(buffer, 0));
+                }
                 File.WriteAllBytes(path, Encoding.UTF8.GetBytes("first line\nzweite Zeile äö\nlast"));
                 using (var reader = new LantavoFileStreamWrapper(File.OpenRead(path)))
                 using (var buffer = new LantavoBufferStream("utf-8", new MemoryStream(), false))
