@@ -1028,6 +1028,14 @@ namespace De.Lantavo.Common.Crypto
         {
           fRes = false;
         }
+        catch (ArgumentException)
+        {
+          fRes = false;
+        }
+        catch (InvalidOperationException)
+        {
+          fRes = false;
+        }
       }
 
       return fRes;
