@@ -79,6 +79,21 @@ namespace De.Lantavo.Common.Crypto
             return !(left == right);
         }
 
+        public static bool operator <=(BigInteger left, BigInteger right)
+        {
+            return left._value <= right._value;
+        }
+
+        public static bool operator >=(BigInteger left, BigInteger right)
+        {
+            return left._value >= right._value;
+        }
+
+        public static BigInteger operator -(BigInteger left, BigInteger right)
+        {
+            return new BigInteger(left._value - right._value);
+        }
+
         /// <summary>
         /// Returns a random odd number of exactly <paramref name="bits"/> bits that passes <paramref name="confidence"/>
         /// rounds of the Miller-Rabin test.

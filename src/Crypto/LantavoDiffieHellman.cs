@@ -118,7 +118,10 @@ namespace De.Lantavo.Common.Crypto
 
         public string GenerateRequest()
         {
-            return this.GenerateRequest(5, BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider), BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider));
+            lock (Lock)
+            {
+                return this.GenerateRequest(5, BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider), BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider));
+            }
         }
 
         public string GenerateResponse(string request)
@@ -144,6 +147,10 @@ namespace De.Lantavo.Common.Crypto
                 BigInteger integer3 = new BigInteger(strArray[2], 0x24);
                 BigInteger bigint = BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider);
                 BigInteger integer5 = new BigInteger(strArray[3], 0x24);
+                if ((integer3.GetBytes().Length * 8 < MINIMUM_BITS) || (integer2 <= 1) || (integer2 >= integer3 - 1) || (integer5 <= 1) || (integer5 >= integer3 - 1))
+                {
+                    throw new ArgumentException("Unexpected value!", "request");
+                }
                 BigInteger integer6 = integer5.ModPow(bigint, integer3);
                 this._key = integer6.GetBytes();
                 BigInteger integer7 = integer2.ModPow(bigint, integer3);
