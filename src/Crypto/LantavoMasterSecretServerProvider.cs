@@ -110,6 +110,8 @@ namespace De.Lantavo.Common.Crypto
                 catch (Exception exception3)
                 {
                     LantavoTracer.TraceException(exception3);
+                    this._privateServerMasterKey = null;
+                    this.PublicServerMasterKey = null;
                 }
             }
             if (this._privateServerMasterKey == null)
