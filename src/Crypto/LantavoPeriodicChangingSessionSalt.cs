@@ -163,7 +163,10 @@ namespace De.Lantavo.Common.Crypto
                         this._renewSessionSaltTimer.Elapsed -= new ElapsedEventHandler(this.OnTimerEvent_UpdateSessionSalt);
                         this._renewSessionSaltTimer.Dispose();
                     }
-                    this.FinalSalt();
+                    if (this._initialized)
+                    {
+                        this.FinalSalt();
+                    }
                     this._sessionSalt.Reset();
                 }
                 this._disposed = true;
