@@ -61,7 +61,10 @@ namespace De.Lantavo.Common.FileSystem
 			{
 				IntPtr nameValue;
 
-				if (NativeMethods.SHGetNameFromIDList(pidl, SIGDN.NORMALDISPLAY, out nameValue) == 0)
+				var result = NativeMethods.SHGetNameFromIDList(pidl, SIGDN.NORMALDISPLAY, out nameValue);
+				Marshal.FreeCoTaskMem(pidl);
+
+				if (result == 0)
 				{
 					var name = Marshal.PtrToStringUni(nameValue);
 					Marshal.FreeCoTaskMem(nameValue);
