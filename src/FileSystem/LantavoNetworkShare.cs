@@ -203,8 +203,8 @@ namespace De.Lantavo.Common.FileSystem
 
     private static LantavoNetworkShareResult EnumerateSharesNT(string server)
     {
-      // result stays null unless one of the status branches below sets it, so an unhandled nonzero
-      // status makes the method return null.
+      // result stays null unless one of the status branches below sets it; an unhandled nonzero
+      // status is reported as GeneralError.
       List<LantavoShare> shares = new List<LantavoShare>();
       LantavoNetworkShareResult result = null;
 
@@ -333,6 +333,11 @@ namespace De.Lantavo.Common.FileSystem
           }
 
           result = new LantavoNetworkShareResult(shares);
+        }
+        else if (result == null)
+        {
+          LantavoTracer.TraceInfo("Can't enumerate through shares, because of an unexpected status: " + status);
+          result = new LantavoNetworkShareResult(LantavoNetworkShareError.GeneralError);
         }
       }
       finally
