@@ -164,11 +164,11 @@ namespace De.Lantavo.Common {
     }
 
     /// <summary>
-    /// This overload raises directly and does not call the virtual overload, so an override of that
-    /// one never sees changes made by the property setters above.
+    /// This overload passes through the virtual overload, so an override of that one sees changes
+    /// made by the property setters above.
     /// </summary>
     protected void OnPropertyChanged(string propertyName) {
-      LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+      OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
     }
 
     #endregion INotifyPropertyChanged Members
