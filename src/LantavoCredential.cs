@@ -88,7 +88,7 @@ namespace De.Lantavo.Common
 
         private string _redirectTarget = string.Empty;
 
-        public const string PasswordIsHardwareTokenPropertyName = nameof(Password);
+        public const string PasswordIsHardwareTokenPropertyName = nameof(PasswordIsHardwareToken);
 
         private bool _passwordIsHardwareToken;
 
@@ -312,7 +312,7 @@ namespace De.Lantavo.Common
             }
             set
             {
-                if (string.IsNullOrEmpty(_redirectTarget) || !_redirectTarget.Equals(value))
+                if (!string.Equals(_redirectTarget, value))
                 {
                     _redirectTarget = value;
                     this.OnPropertyChanged(RedirectTargetPropertyName);
@@ -336,7 +336,7 @@ namespace De.Lantavo.Common
                 if (_passwordIsHardwareToken != value)
                 {
                     _passwordIsHardwareToken = value;
-                    this.OnPropertyChanged(PasswordPropertyName);
+                    this.OnPropertyChanged(PasswordIsHardwareTokenPropertyName);
                 }
             }
         }
