@@ -293,7 +293,8 @@ namespace De.Lantavo.Common
         {
             return
                 string.Format(CultureInfo.InvariantCulture,
-                    $"ServerName='{this.ServerName}', SslUsage={this.SslUsage}, Container='{this.Container}', ServerPollingInterval={this.ServerPollingInterval}, ")
+                    "ServerName='{0}', SslUsage={1}, Container='{2}', ServerPollingInterval={3}, ",
+                    this.ServerName, this.SslUsage, this.Container, this.ServerPollingInterval)
                 + base.ToString();
         }
 
