@@ -32,6 +32,7 @@ namespace De.Lantavo.Common
             }
             this._xmlFile = new LantavoXmlFile(toClone.XmlFile);
             this._program = new LantavoProgram(toClone.Program);
+            this._readerModule = toClone.ReaderModule;
             this._headerVersion = toClone.HeaderVersion;
             this._creationDate = toClone.CreationDate;
         }
