@@ -315,12 +315,12 @@ namespace De.Lantavo.Common
             LantavoNewToolsPortable.Raise(this.PropertyChanged, this, e);
         }
         /// <summary>
-        /// The setters use this overload, which calls Raise directly, so overriding the virtual
-        /// overload does not change the events the setters raise.
+        /// The setters use this overload, which forwards to the virtual overload, so overriding
+        /// the virtual overload changes the events the setters raise.
         /// </summary>
         protected void OnPropertyChanged(string propertyName)
         {
-            LantavoNewToolsPortable.Raise(this.PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
     }
 }
