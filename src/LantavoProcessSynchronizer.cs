@@ -363,6 +363,11 @@ namespace De.Lantavo.Common
                 catch(Exception e)
                 {
                     LantavoTracer.TraceException(e, "The {0} task should not throw exceptions.", isFinal ? "completing" : "starting");
+                    if(!isFinal)
+                    {
+                        this.ProcessException = e;
+                        this.ProcessExceptionOrderNumber = 0;
+                    }
                 }
             }
             if(isFinal) { this.OnProcessCompleted(); }
