@@ -324,10 +324,10 @@ namespace De.Lantavo.Common {
 			// Only whether each password form is strictly set is reported. Each form counts only
 			// when the other form is absent, and the password itself is never included.
 			return string.Format(CultureInfo.InvariantCulture,
-											     string.Format("UserName='{0}', AllowAuthenticateByCard={1} (Clear Password is set {2}, Encrypted Password is set {3})",
+											     "UserName='{0}', AllowAuthenticateByCard={1} (Clear Password is set {2}, Encrypted Password is set {3})",
 													     UserName,
 													     AllowAuthenticateByCard,
-													     CleartextPasswordIsValid(strongCheck: true), EncryptedPasswordIsValid(strongCheck: true)));
+													     CleartextPasswordIsValid(strongCheck: true), EncryptedPasswordIsValid(strongCheck: true));
 		}
 
 		#region Events
