@@ -5,8 +5,8 @@
  * differs from the stored one, so bound listeners see one event per real change. Merge pushes all
  * five values from another instance through those same setters, so after a merge only the
  * properties that actually differed have notified. DataContractSerializer skips field initializers
- * when it creates instances, so the true and Normal defaults apply only to instances built with
- * new.
+ * when it creates instances, so the true, Normal and -1 defaults apply only to instances built
+ * with new.
  */
 namespace De.Lantavo.Common
 {
@@ -81,7 +81,7 @@ namespace De.Lantavo.Common
         /// <summary>
         /// The ID of the scanner currently in use (if available). If not available, -1.
         /// </summary>
-        private int _currentScannerId;
+        private int _currentScannerId = -1;
 
         /// <summary>
         /// The property name of the <see cref="CurrentScannerId"/> property.
