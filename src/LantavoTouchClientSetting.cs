@@ -169,15 +169,15 @@ namespace De.Lantavo.Common
         public LantavoTouchClientSetting()
         {
             // These assignments go through the setters and so raise PropertyChanged, though no
-            // handler can be attached yet. EnableAutoCollateForCopy is not set here, so a new
-            // instance starts with false, while a deserialized one that lacks that member gets
-            // true.
+            // handler can be attached yet. EnableAutoCollateForCopy starts with true, as it does
+            // for a deserialized instance that lacks that member.
             IsInterruptEnabled = true;
             DefaultScreen = LantavoTouchDefaultScreen.HomeScreen;
             DefaultLanguage = "en-US";
             ResetTimer = TimeSpan.FromMinutes(5);
             AutostartActiveDefault = true;
             EnableAutoCollateForPrint = true;
+            EnableAutoCollateForCopy = true;
         }
 
         /// <summary>
