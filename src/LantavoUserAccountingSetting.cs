@@ -375,12 +375,12 @@ namespace De.Lantavo.Common
                     // PropertyChanged for DomainPassword.
                     DomainPassword = null;
                 }
-                else
+                else if (DomainPasswordEncrypted == null)
                 {
-                    // With no plain password, all encrypted parts are wiped. For example, a first
-                    // call with DomainPassword "x" stores the four parts and nulls the password,
-                    // and a second call then finds the password null and clears those four parts
-                    // again.
+                    // With no plain password and no stored ciphertext, any leftover encrypted parts
+                    // are wiped. For example, a first call with DomainPassword "x" stores the four
+                    // parts and nulls the password, and a second call then finds the ciphertext set
+                    // and keeps those four parts.
                     DomainPasswordPublicKey = null;
                     DomainPasswordEncrypted = null;
                     DomainPasswordSalt = null;
