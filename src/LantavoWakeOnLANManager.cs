@@ -50,7 +50,7 @@ namespace De.Lantavo.Common
                     {
                         client.Connect(IPAddress.Broadcast, NETWORK_PORT);
                     }
-                    client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 0);
+                    client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                     Int32 dataStreamIndex = 0;
                     // The packet is six 0xFF bytes followed by the MAC sixteen times: 6 + 16 × 6 =
                     // 102 bytes. dataStreamIndex therefore ends at 102 and the whole buffer is
