@@ -37,7 +37,7 @@ namespace De.Lantavo.Common.Model
 
             ColorantTypes = mediaColorantCompatibility.ColorantTypes;
             PrintModes = new ObservableCollection<LantavoPrintMode>();
-            foreach (var printMode in mediaColorantCompatibility.PrintModes)
+            foreach (var printMode in mediaColorantCompatibility.PrintModes ?? Enumerable.Empty<LantavoPrintMode>())
             {
                 PrintModes.Add(new LantavoPrintMode(printMode));
             }
