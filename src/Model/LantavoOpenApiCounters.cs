@@ -72,47 +72,48 @@ namespace De.Lantavo.Common.Model
         return false;
       }
 
-      if (!CounterA.ValueEquals(other.CounterA))
+      if (!CounterValueEquals(CounterA, other.CounterA))
       {
         return false;
       }
 
-      if (!CounterB.ValueEquals(other.CounterB))
+      if (!CounterValueEquals(CounterB, other.CounterB))
       {
         return false;
       }
 
-      if (!CounterC.ValueEquals(other.CounterC))
+      if (!CounterValueEquals(CounterC, other.CounterC))
       {
         return false;
       }
 
-      if (!CounterD.ValueEquals(other.CounterD))
+      if (!CounterValueEquals(CounterD, other.CounterD))
       {
         return false;
       }
 
-      if (!CounterE.ValueEquals(other.CounterE))
+      if (!CounterValueEquals(CounterE, other.CounterE))
       {
         return false;
       }
 
-      if (!CounterF.ValueEquals(other.CounterF))
+      if (!CounterValueEquals(CounterF, other.CounterF))
       {
         return false;
       }
 
-      if (!CounterG.ValueEquals(other.CounterG))
+      if (!CounterValueEquals(CounterG, other.CounterG))
       {
         return false;
       }
 
-      if (PreventiveMaintenance.Count != other.PreventiveMaintenance.Count)
+      if (((PreventiveMaintenance == null) != (other.PreventiveMaintenance == null)) ||
+          ((PreventiveMaintenance != null) && (PreventiveMaintenance.Count != other.PreventiveMaintenance.Count)))
       {
         return false;
       }
 
-      for (int i = 0; i < PreventiveMaintenance.Count; i++)
+      for (int i = 0; i < (PreventiveMaintenance?.Count ?? 0); i++)
       {
         if (!PreventiveMaintenance[i].ValueEquals(other.PreventiveMaintenance[i]))
         {
@@ -126,6 +127,16 @@ namespace De.Lantavo.Common.Model
       }
 
       return true;
+    }
+
+    private static bool CounterValueEquals(LantavoOpenApiCounter counter, LantavoOpenApiCounter otherCounter)
+    {
+      if ((counter == null) || (otherCounter == null))
+      {
+        return ReferenceEquals(counter, otherCounter);
+      }
+
+      return counter.ValueEquals(otherCounter);
     }
 
     public void Merge(LantavoOpenApiCounters other, LantavoUpdateMode updateMode)
