@@ -61,6 +61,11 @@ namespace De.Lantavo.Common.Model
       }
 
       EnsureCollectionPropertiesCreated();
+      if (ReferenceEquals(this, other))
+      {
+        return;
+      }
+
       if (UpdateMode == updateMode)
       {
         // Delete and copy existing entries to ensure correct merge result for cloned collections
