@@ -74,6 +74,7 @@ namespace De.Lantavo.Common.Model
     {
       Left = 0;
       Right = 0;
+      Color = LantavoColorantColor.Black;
     }
 
     public LantavoOpenApiHeadJointSetting()
