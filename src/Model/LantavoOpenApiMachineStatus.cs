@@ -168,6 +168,10 @@ namespace De.Lantavo.Common.Model
 			{
 				return false;
 			}
+			if(this.ReadyStatus != other.ReadyStatus) 
+			{
+				return false;
+			}
 			if(this.CodeAvailableUnit != other.CodeAvailableUnit) 
 			{
 				return false;
