@@ -98,7 +98,7 @@ namespace De.Lantavo.Common.Model
                 return false;
             }
 
-            if (this.Description != other.Description)
+            if (this.Description != other.Description || this.DisplayName != other.DisplayName)
             {
                 return false;
             }
