@@ -94,6 +94,10 @@ namespace De.Lantavo.Common.Model
 			// Reset colorant dependent collection to null
 			clone.PrintModeVersions = null;
 
+			// Tag collections get their own copies
+			clone.SystemTags = SystemTags == null ? null : new ObservableCollection<int>(SystemTags);
+			clone.UserTags = UserTags == null ? null : new ObservableCollection<int>(UserTags);
+
 			return clone;
 		}
 
