@@ -92,7 +92,7 @@ namespace De.Lantavo.Common.Model
                 }
             }
 
-            if (current.ExtraCartridges != null)
+            if (current.ExtraCartridges != null && other.ExtraCartridges != null)
             {
                 foreach (var extraCartridge in current.ExtraCartridges)
                 {
