@@ -68,15 +68,15 @@ namespace De.Lantavo.Common.Model
                 throw new ArgumentNullException("other");
             }
 
-            this.Status.Merge(other.Status, updateMode);
-            this.Counter.Merge(other.Counter, updateMode);
-            this.SystemVersion.Merge(other.SystemVersion, updateMode);
-            this.Setting.Merge(other.Setting, updateMode);
-            this.Folder.Merge(other.Folder, updateMode);
-            this.Feeder.Merge(other.Feeder, updateMode);
-            this.ServerStatus.Merge(other.ServerStatus, updateMode);
-            this.MaximumSizeRange.Merge(other.MaximumSizeRange, updateMode);
-            this.MinimumSizeRange.Merge(other.MinimumSizeRange, updateMode);
+            this.Status?.Merge(other.Status, updateMode);
+            this.Counter?.Merge(other.Counter, updateMode);
+            this.SystemVersion?.Merge(other.SystemVersion, updateMode);
+            this.Setting?.Merge(other.Setting, updateMode);
+            this.Folder?.Merge(other.Folder, updateMode);
+            this.Feeder?.Merge(other.Feeder, updateMode);
+            this.ServerStatus?.Merge(other.ServerStatus, updateMode);
+            this.MaximumSizeRange?.Merge(other.MaximumSizeRange, updateMode);
+            this.MinimumSizeRange?.Merge(other.MinimumSizeRange, updateMode);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace De.Lantavo.Common.Model
 
         public IEnumerable<int> SupportedScannerIds
         {
-            get { return this.SupportedScanner.Split(' ').Select(int.Parse); }
+            get { return (this.SupportedScanner ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(s => int.Parse(s, CultureInfo.InvariantCulture)); }
         }
 
         public LantavoPrinterStatePrinterSpecificOpenApi()
