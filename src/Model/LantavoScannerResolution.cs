@@ -84,6 +84,7 @@ namespace De.Lantavo.Common.Model {
 			}
 		}
 		
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		public virtual void OnPropertyChanged(string propertyName) {
