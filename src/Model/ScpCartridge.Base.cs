@@ -176,19 +176,19 @@ namespace De.Lantavo.Common.Model
 				return false;
 
 			// check installed
-			if (!Installed.ValueEquals(other.Installed))
+			if (Installed == null ? other.Installed != null : !Installed.ValueEquals(other.Installed))
 				return false;
 
 			// check productInfo
-			if (!ProductInfo.ValueEquals(other.ProductInfo))
+			if (ProductInfo == null ? other.ProductInfo != null : !ProductInfo.ValueEquals(other.ProductInfo))
 				return false;
 
 			// check level
-			if (!Level.ValueEquals(other.Level))
+			if (Level == null ? other.Level != null : !Level.ValueEquals(other.Level))
 				return false;
 
 			// check state
-			if (!State.ValueEquals(other.State))
+			if (State == null ? other.State != null : !State.ValueEquals(other.State))
 				return false;
 
 			return true;
