@@ -110,7 +110,10 @@ namespace De.Lantavo.Common.Model
                 throw new ArgumentNullException("other");
             }
             this.Default = other.Default;
-            this.InactiveExitTrays = other.InactiveExitTrays;
+            if (other.InactiveExitTraysSpecified)
+            {
+                this.InactiveExitTrays = other.InactiveExitTrays;
+            }
         }
 
         public ScpExitDefaults()
