@@ -44,7 +44,7 @@ namespace De.Lantavo.Common.Model {
             {
                 return false;
             }
-            if (!Info.ValueEquals(other.Info))
+            if (Info == null ? other.Info != null : !Info.ValueEquals(other.Info))
             {
                 return false;
             }
@@ -59,7 +59,7 @@ namespace De.Lantavo.Common.Model {
             }
             base.Merge(other, updateMode);
             ScpFolder otherAsScpFolder = other as ScpFolder;
-            if (otherAsScpFolder != null) {
+            if (otherAsScpFolder != null && Info != null && otherAsScpFolder.Info != null) {
                 Info.Merge(otherAsScpFolder.Info, updateMode);
             }
         }
