@@ -908,6 +908,7 @@ namespace De.Lantavo.Common.Model {
                 QualityControlDummyPrint = MediaTypesNone;
                 TransferSupport = false;
                 HighCoveragePrint = false;
+                HighQualityPrint = false;
                 LongPrintMargin = false;
                 ImageExpansion = false;
                 HighSpeedOperation = false;
