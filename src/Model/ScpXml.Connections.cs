@@ -149,15 +149,17 @@ namespace De.Lantavo.Common.Model {
 
         public void UpdateFrom(ScpConnections connections) {
             if (connections.Folder != null) {
+                var folderIndex = 0;
                 foreach (var folder in connections.Folder) {
-                    var localInstance = Folder.SingleOrDefault();
+                    var localInstance = Folder.ElementAtOrDefault(folderIndex++);
                     localInstance?.UpdateFrom(folder);
                 }
             }
 
             if (connections.OpenApi != null) {
+                var openApiIndex = 0;
                 foreach (var openApi in connections.OpenApi) {
-                    var localInstance = OpenApi.SingleOrDefault();
+                    var localInstance = OpenApi.ElementAtOrDefault(openApiIndex++);
                     localInstance?.UpdateFrom(openApi);
                 }
             }
