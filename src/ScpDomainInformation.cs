@@ -62,7 +62,7 @@ namespace De.Lantavo.Common
                     return string.Format(CultureInfo.InvariantCulture, "not part of domain");
                 }
 
-                return string.Format(CultureInfo.InvariantCulture, "part to '" + DomainName + "'");
+                return string.Format(CultureInfo.InvariantCulture, "part to '{0}'", DomainName);
             }
 
             return base.ToString();
