@@ -23,7 +23,7 @@ namespace De.Lantavo.Common {
         public bool IsValid() {
             bool result =  Entry.Count >= NumberOfSlots;
             var numbers = Entry.Select(x => x.Slot).Distinct();
-            for (int i = 0; i < Entry.Count; i++) {
+            for (int i = 0; i < NumberOfSlots; i++) {
                 result &= numbers.Any(x => x == i);
             }
             return result;
