@@ -79,6 +79,7 @@ namespace De.Lantavo.Common
 		protected void EnterMode()
 		{
 			Enter(Mode);
+			_disposed = false;
 			_entered = true;
 		}
 
