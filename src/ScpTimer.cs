@@ -267,8 +267,13 @@ namespace De.Lantavo.Common
 							{ deferTimerDelayRequestedCounter = _deferTimerDelayRequestedCounter; }
 						if (deferTimerDelayRequestedCounter <= _deferTimerDelayCommittedCounter)
 							{ break; }
-						_doInDeferredTimerDelay?.Invoke();
-						_doInDeferredTimerDelay = null;
+						Action doInDeferredTimerDelay;
+						lock (_timerLock)
+						{
+							doInDeferredTimerDelay = _doInDeferredTimerDelay;
+							_doInDeferredTimerDelay = null;
+						}
+						doInDeferredTimerDelay?.Invoke();
 						await Task.Delay(_timerDelay, token).ConfigureAwait(true);
 						lock (_timerLock)
 						{
