@@ -408,9 +408,11 @@ namespace De.Lantavo.Common
 		private static void DoTraceLines(int skipFrames, LantavoTraceLevels level, params string[] issueLines)
 		{
 			if (issueLines == null || issueLines.Length == 0) { return; }
+			ILantavoTracerCore tracerCore = TracerCore;
+			if (tracerCore == null) { return; }
 
-			TraceLineInfo traceLineInfo = new TraceLineInfo(level, TracerCore.DetermineCurrentThreadInfo());
-			DoTraceLines(ComposeTraceLines(relevantTimepoint: true, traceLineInfo, TracerCore.DetermineSourceFromStackFrame(1 + skipFrames), issueLines));
+			TraceLineInfo traceLineInfo = new TraceLineInfo(level, tracerCore.DetermineCurrentThreadInfo());
+			DoTraceLines(ComposeTraceLines(relevantTimepoint: true, traceLineInfo, tracerCore.DetermineSourceFromStackFrame(1 + skipFrames), issueLines));
 		}
 
 
