@@ -276,8 +276,8 @@ namespace De.Lantavo.Common
         }
         
         /// <summary>
-        /// The setters use the string overload, which calls Raise directly, so overriding the
-        /// virtual overload does not affect the events they raise.
+        /// The setters use the string overload, which forwards to the virtual overload, so
+        /// overriding the virtual overload affects the events they raise.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
@@ -286,7 +286,7 @@ namespace De.Lantavo.Common
         }
         protected void OnPropertyChanged(string propertyName)
         {
-            LantavoNewToolsPortable.Raise(this.PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
     }
 }

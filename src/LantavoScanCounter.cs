@@ -168,15 +168,15 @@ namespace De.Lantavo.Common {
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>
-		/// Overriding this overload does not affect the events raised by the property setters,
-		/// because they use the string overload below.
+		/// Overriding this overload affects the events raised by the property setters, because
+		/// the string overload below that they use forwards here.
 		/// </summary>
 		protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) {
 			LantavoNewToolsPortable.Raise(PropertyChanged, this, e);
 		}
 
 		protected void OnPropertyChanged(string propertyName) {
-			LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+			OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
 		}
 		#endregion Implementation of INotifyPropertyChanged
   }

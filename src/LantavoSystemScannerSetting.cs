@@ -202,9 +202,8 @@ namespace De.Lantavo.Common
         /// <param name="e">The property-changed event arguments to pass to <see cref="PropertyChanged"/>.</param>
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {            
-            // Setters do not come through this virtual overload. They use the string overload,
-            // which calls Raise directly, so overriding this method does not intercept their
-            // notifications.
+            // Setters come through this virtual overload by way of the string overload, so
+            // overriding this method intercepts their notifications.
             this.PropertyChanged.Raise(this, e);
         }
 
@@ -217,7 +216,7 @@ namespace De.Lantavo.Common
         {            
             // A new event-args object is created for every notification and carries the
             // property-name constant declared next to each property.
-            this.PropertyChanged.Raise(this, new PropertyChangedEventArgs(propertyName));
+            this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
     }
 }

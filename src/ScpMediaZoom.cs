@@ -113,7 +113,7 @@ namespace De.Lantavo.Common
         }
         protected void OnPropertyChanged(string propertyName)
         {
-            PropertyChanged.Raise(this, new PropertyChangedEventArgs(propertyName));
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
     }
 }

@@ -439,15 +439,15 @@ namespace De.Lantavo.Common.Model {
     public event PropertyChangedEventHandler PropertyChanged;
 
     /// <summary>
-    /// Property setters call the string overload, which calls Raise directly, so overriding this
-    /// method does not intercept their change notifications.
+    /// Property setters call the string overload, which forwards here, so overriding this
+    /// method intercepts their change notifications.
     /// </summary>
     protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) {
       PropertyChanged.Raise(this, e);
     }
 
     protected void OnPropertyChanged(string propertyName) {
-      PropertyChanged.Raise(this, new PropertyChangedEventArgs(propertyName));
+      OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
     }
     #endregion
   }

@@ -214,8 +214,8 @@ namespace De.Lantavo.Common.Model
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Property setters call the string overload below, which raises the event directly, so an
-        /// override of this method does not see their notifications.
+        /// Property setters call the string overload below, which forwards here, so an override of
+        /// this method sees their notifications.
         /// </summary>
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {
@@ -224,7 +224,7 @@ namespace De.Lantavo.Common.Model
 
         protected void OnPropertyChanged(string propertyName)
         {
-            PropertyChanged.Raise(this, new PropertyChangedEventArgs(propertyName));
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
 
         #endregion

@@ -204,7 +204,7 @@ namespace De.Lantavo.Common.Model {
 
 		/// <summary>
 		/// Override point for subclasses; the property setters call the string overload below,
-		/// which goes to LantavoNewToolsPortable.Raise directly rather than through this method.
+		/// which goes through this method.
 		/// </summary>
 		protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) {
 			LantavoNewToolsPortable.Raise(this.PropertyChanged, this, e);
@@ -215,7 +215,7 @@ namespace De.Lantavo.Common.Model {
 		/// exact names, with this instance as sender.
 		/// </summary>
 		protected void OnPropertyChanged(string propertyName) {
-			LantavoNewToolsPortable.Raise(this.PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+			this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }

@@ -84,15 +84,15 @@ namespace De.Lantavo.Common.Model {
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>
-		/// The setters use the string overload below, which calls Raise directly, so overriding
-		/// this method does not intercept setter notifications.
+		/// The setters use the string overload below, which forwards here, so overriding this
+		/// method intercepts setter notifications.
 		/// </summary>
 		protected virtual void OnPropertyChanged(PropertyChangedEventArgs e) {
 			LantavoNewToolsPortable.Raise(this.PropertyChanged, this, e);
 		}
 
 		protected void OnPropertyChanged(string propertyName) {
-			LantavoNewToolsPortable.Raise(this.PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+			this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
 		}
 	}
 }

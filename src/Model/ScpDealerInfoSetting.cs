@@ -183,8 +183,8 @@ namespace De.Lantavo.Common.Model
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// The setters call the string overload below, which goes straight to Raise, so overriding
-        /// this virtual method does not intercept property-change notifications.
+        /// The setters call the string overload below, which goes through this virtual method, so
+        /// overriding it intercepts property-change notifications.
         /// </summary>
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {
@@ -193,7 +193,7 @@ namespace De.Lantavo.Common.Model
 
         protected void OnPropertyChanged(string propertyName)
         {
-            LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
         #endregion
 

@@ -374,8 +374,8 @@ namespace De.Lantavo.Common.Model
         /// <param name="e">The <see cref="System.ComponentModel.PropertyChangedEventArgs" /> instance containing the event data.</param>
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {
-            // The setters use the string overload below, which calls Raise directly, so overriding
-            // this method does not see their notifications.
+            // The setters use the string overload below, which forwards here, so overriding this
+            // method sees their notifications.
             LantavoNewToolsPortable.Raise(PropertyChanged, this, e);
         }
 
@@ -387,7 +387,7 @@ namespace De.Lantavo.Common.Model
         {
             // This builds the event arguments from the name and raises PropertyChanged. Both
             // setters use it after updating their field.
-            LantavoNewToolsPortable.Raise(PropertyChanged, this, new PropertyChangedEventArgs(propertyName));
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
     }
 }
