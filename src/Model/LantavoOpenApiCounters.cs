@@ -146,7 +146,7 @@ namespace De.Lantavo.Common.Model
         throw new ArgumentNullException(nameof(other));
       }
 
-      if (UpdateMode == updateMode)
+      if ((UpdateMode == updateMode) && !ReferenceEquals(this, other))
       {
         if (other.CounterA != null)
         {

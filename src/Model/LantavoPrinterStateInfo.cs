@@ -136,7 +136,7 @@ namespace De.Lantavo.Common.Model
                 current.Firmware.Merge(other.Firmware, updateMode);
             }
 
-            if (current.PrintHeads != null && other.PrintHeads != null && current.PrintHeads.UpdateMode == updateMode)
+            if (current.PrintHeads != null && other.PrintHeads != null && current.PrintHeads.UpdateMode == updateMode && !ReferenceEquals(current.PrintHeads, other.PrintHeads))
             {
                 current.PrintHeads.PrintHead.Clear();
                 foreach (var otherPrintHead in other.PrintHeads.PrintHead)
