@@ -190,6 +190,9 @@ namespace De.Lantavo.Common.Tests
                 Assert.True(rwls.IsWriteLockHeld);
                 wrapper.Exit();
                 Assert.False(rwls.IsWriteLockHeld);
+                wrapper.Enter();
+                wrapper.Exit();
+                Assert.False(rwls.IsWriteLockHeld);
             }
         }
 
@@ -248,6 +251,21 @@ namespace De.Lantavo.Common.Tests
             Assert.Equal(new[] { 1 }, log);
             Assert.Equal(2, process.ProcessExceptionOrderNumber);
             Assert.Equal("step 2", process.ProcessException.Message);
+        }
+
+        [Fact]
+        public void ProcessSynchronizer_records_a_failing_starting_task_as_order_zero()
+        {
+            var log = new ConcurrentQueue<int>();
+            var completed = new ManualResetEventSlim();
+            var process = new LantavoProcessSynchronizer<int>(true, null, null, p => throw new InvalidOperationException("start"), null);
+            process.ProcessCompleted += (s, e) => completed.Set();
+            process.AddSubProcess(true, 1, () => log.Enqueue(1));
+
+            Assert.True(process.TrySetProcessPaused(false));
+            Assert.True(completed.Wait(Bound));
+            Assert.Empty(log);
+            Assert.Equal(0, process.ProcessExceptionOrderNumber);
         }
 
         private sealed class HostDispatcher : ILantavoDispatcher

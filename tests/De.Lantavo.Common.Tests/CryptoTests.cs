@@ -67,6 +67,7 @@ namespace De.Lantavo.Common.Tests
             string token = LantavoCryptoHelper.CreateToken("secret");
             Assert.True(LantavoCryptoHelper.CheckToken("secret", token));
             Assert.False(LantavoCryptoHelper.CheckToken("Secret", token));
+            Assert.False(LantavoCryptoHelper.CheckToken("secret", Convert.ToBase64String(new byte[4])));
 
             byte[] salt = _random.GetSalt(), oldSessionSalt = _random.GetSalt(), sessionSalt = _random.GetSalt();
             byte[] secret = LantavoCryptoHelper.CreateSecret(salt, "secret");
@@ -246,6 +247,8 @@ namespace De.Lantavo.Common.Tests
                 var accounting = new LantavoUserAccountingSetting { DomainPassword = "pw3" };
                 accounting.SetEncryptedPassword(client);
                 Assert.Null(accounting.DomainPassword);
+                Assert.Equal("pw3", server.Decrypt(accounting.DomainPasswordEncrypted, accounting.DomainPasswordPublicKey, accounting.DomainPasswordSalt, accounting.DomainPasswordNonce));
+                accounting.SetEncryptedPassword(client);
                 Assert.Equal("pw3", server.Decrypt(accounting.DomainPasswordEncrypted, accounting.DomainPasswordPublicKey, accounting.DomainPasswordSalt, accounting.DomainPasswordNonce));
             }
         }

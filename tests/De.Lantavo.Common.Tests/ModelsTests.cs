@@ -344,6 +344,12 @@ namespace De.Lantavo.Common.Tests
             Assert.True(active.IsComplete);
             Assert.True(active.ValueEquals(other.OpenApi[0]));
             Assert.False(active.ValueEquals(connections.Folder[0]));
+
+            connections.Folder.Add(new ScpConnectionFolder { FolderName = "Cold" });
+            other.Folder.Add(new ScpConnectionFolder { FolderName = "A" });
+            other.Folder.Add(new ScpConnectionFolder { FolderName = "B" });
+            connections.UpdateFrom(other);
+            Assert.Equal(new[] { "A", "B" }, connections.Folder.Select(f => f.FolderName));
         }
 
         [Fact]
@@ -498,6 +504,9 @@ namespace De.Lantavo.Common.Tests
             var slots = ScpMediaTypeSlots.EmptyValidInstance();
             slots.Entry.RemoveAt(7);
             Assert.False(slots.IsValid());
+            var repeated = ScpMediaTypeSlots.EmptyValidInstance();
+            repeated.Entry.Add(new ScpMediaTypeSlot { Slot = 7 });
+            Assert.True(repeated.IsValid());
 
             Assert.False(new ScpConnectionOpenApi().IsComplete);
             Assert.Throws<ArgumentNullException>(() => LantavoListEntry.SortComparer.Compare(Placeholder(1, "a", 1), null));

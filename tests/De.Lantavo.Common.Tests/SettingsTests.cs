@@ -160,6 +160,12 @@ namespace De.Lantavo.Common.Tests
             var touch = new LantavoTouchClientSetting();
             touch.Merge(new LantavoTouchClientSetting { DefaultLanguage = "de" });
             Assert.Equal("de", touch.DefaultLanguage);
+
+            var domain = LantavoDomainSetting.Create();
+            domain.UserName = "user{1}";
+            domain.ServerName = "dc{0}";
+            Assert.Contains("ServerName='dc{0}'", domain.ToString());
+            Assert.Contains("UserName='user{1}'", domain.ToString());
         }
 
         [Theory]
