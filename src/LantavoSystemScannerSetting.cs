@@ -5,8 +5,8 @@
  * differs from the stored one, so bound listeners see one event per real change. Merge pushes all
  * five values from another instance through those same setters, so after a merge only the
  * properties that actually differed have notified. DataContractSerializer skips field initializers
- * when it creates instances, so the true and Normal defaults apply only to instances built with
- * new.
+ * when it creates instances, so the true, Normal and -1 defaults apply only to instances built
+ * with new.
  */
 namespace De.Lantavo.Common
 {
@@ -81,7 +81,7 @@ namespace De.Lantavo.Common
         /// <summary>
         /// The ID of the scanner currently in use (if available). If not available, -1.
         /// </summary>
-        private int _currentScannerId;
+        private int _currentScannerId = -1;
 
         /// <summary>
         /// The property name of the <see cref="CurrentScannerId"/> property.
@@ -202,9 +202,8 @@ namespace De.Lantavo.Common
         /// <param name="e">The property-changed event arguments to pass to <see cref="PropertyChanged"/>.</param>
         protected virtual void OnPropertyChanged(PropertyChangedEventArgs e)
         {            
-            // Setters do not come through this virtual overload. They use the string overload,
-            // which calls Raise directly, so overriding this method does not intercept their
-            // notifications.
+            // Setters come through this virtual overload by way of the string overload, so
+            // overriding this method intercepts their notifications.
             this.PropertyChanged.Raise(this, e);
         }
 
@@ -217,7 +216,7 @@ namespace De.Lantavo.Common
         {            
             // A new event-args object is created for every notification and carries the
             // property-name constant declared next to each property.
-            this.PropertyChanged.Raise(this, new PropertyChangedEventArgs(propertyName));
+            this.OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
     }
 }

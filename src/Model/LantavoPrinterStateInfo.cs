@@ -92,7 +92,7 @@ namespace De.Lantavo.Common.Model
                 }
             }
 
-            if (current.ExtraCartridges != null)
+            if (current.ExtraCartridges != null && other.ExtraCartridges != null)
             {
                 foreach (var extraCartridge in current.ExtraCartridges)
                 {
@@ -136,7 +136,7 @@ namespace De.Lantavo.Common.Model
                 current.Firmware.Merge(other.Firmware, updateMode);
             }
 
-            if (current.PrintHeads != null && other.PrintHeads != null && current.PrintHeads.UpdateMode == updateMode)
+            if (current.PrintHeads != null && other.PrintHeads != null && current.PrintHeads.UpdateMode == updateMode && !ReferenceEquals(current.PrintHeads, other.PrintHeads))
             {
                 current.PrintHeads.PrintHead.Clear();
                 foreach (var otherPrintHead in other.PrintHeads.PrintHead)
