@@ -21,7 +21,7 @@ namespace De.Lantavo.Common.Crypto
         private const int DEFAULT_BITS = 0x100;
         private readonly LantavoStrongRandomNumberProvider _strongRandomNumberProvider;
         private readonly bool _strongRandomNumberProviderOwner;
-        private readonly int _bits = 0x100;
+        private readonly int _bits = DEFAULT_BITS;
         private BigInteger _prime;
         private BigInteger _g;
         private BigInteger _mine;
@@ -50,7 +50,7 @@ namespace De.Lantavo.Common.Crypto
             }
         }
 
-        public LantavoDiffieHellman() : this(null, 0x100)
+        public LantavoDiffieHellman() : this(null, DEFAULT_BITS)
         {
         }
 
@@ -58,7 +58,7 @@ namespace De.Lantavo.Common.Crypto
         {
         }
 
-        public LantavoDiffieHellman(LantavoStrongRandomNumberProvider strongRandomNumberProvider) : this(strongRandomNumberProvider, 0x100)
+        public LantavoDiffieHellman(LantavoStrongRandomNumberProvider strongRandomNumberProvider) : this(strongRandomNumberProvider, DEFAULT_BITS)
         {
         }
 
@@ -66,15 +66,15 @@ namespace De.Lantavo.Common.Crypto
         {
             if (bits == 0)
             {
-                bits = 0x100;
+                bits = DEFAULT_BITS;
             }
-            if (bits < 0x40)
+            if (bits < MINIMUM_BITS)
             {
-                throw new ArgumentException(string.Format("Value must be larger or equal then {0}!", 0x40), "bits");
+                throw new ArgumentException(string.Format("Value must be larger or equal then {0}!", MINIMUM_BITS), "bits");
             }
-            if (bits > 0x200)
+            if (bits > MAXIMUM_BITS)
             {
-                throw new ArgumentException(string.Format("Value must be smaller or equal then {0}!", 0x200), "bits");
+                throw new ArgumentException(string.Format("Value must be smaller or equal then {0}!", MAXIMUM_BITS), "bits");
             }
             this._bits = bits;
             if (strongRandomNumberProvider != null)
@@ -91,79 +91,79 @@ namespace De.Lantavo.Common.Crypto
 
         public string GenerateRequest(string initial)
         {
-            string str;
+            string request;
             if (initial == null)
             {
                 throw new ArgumentNullException("initial");
             }
-            string[] strArray = initial.Split(new char[] { '|' });
-            if (strArray.Length != 4)
+            string[] parts = initial.Split(new char[] { '|' });
+            if (parts.Length != NUMBER_OF_FIELDS)
             {
-                throw new ArgumentException(string.Format("String must consist of {0} parts", 4), "initial");
+                throw new ArgumentException(string.Format("String must consist of {0} parts", NUMBER_OF_FIELDS), "initial");
             }
-            BigInteger integer = new BigInteger(strArray[0], 0x24);
-            if (integer != VERSION)
+            BigInteger version = new BigInteger(parts[VERSION_INDEX], RADIX);
+            if (version != VERSION)
             {
-                throw new InvalidOperationException(string.Format("Unexpected version! {0} but expected {1}", integer, VERSION));
+                throw new InvalidOperationException(string.Format("Unexpected version! {0} but expected {1}", version, VERSION));
             }
-            BigInteger integer2 = new BigInteger(strArray[1], 0x24);
-            BigInteger integer3 = new BigInteger(strArray[2], 0x24);
-            BigInteger integer4 = new BigInteger(strArray[3], 0x24);
+            BigInteger g = new BigInteger(parts[G_INDEX], RADIX);
+            BigInteger prime = new BigInteger(parts[PRIME_INDEX], RADIX);
+            BigInteger mine = new BigInteger(parts[MINE_OR_GIVEN_INDEX], RADIX);
             lock (Lock)
             {
-                str = this.GenerateRequest(integer2, integer3, integer4);
+                request = this.GenerateRequest(g, prime, mine);
             }
-            return str;
+            return request;
         }
 
         public string GenerateRequest()
         {
             lock (Lock)
             {
-                return this.GenerateRequest(5, BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider), BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider));
+                return this.GenerateRequest(G_VALUE, BigInteger.GenPseudoPrime(this._bits, CONFIDENCE, this._strongRandomNumberProvider), BigInteger.GenPseudoPrime(this._bits, CONFIDENCE, this._strongRandomNumberProvider));
             }
         }
 
         public string GenerateResponse(string request)
         {
-            string str;
+            string response;
             if (request == null)
             {
                 throw new ArgumentNullException("request");
             }
-            string[] strArray = request.Split(new char[] { '|' });
-            if (strArray.Length != 4)
+            string[] parts = request.Split(new char[] { '|' });
+            if (parts.Length != NUMBER_OF_FIELDS)
             {
-                throw new ArgumentException(string.Format("String must consist of {0} parts", 4), "request");
+                throw new ArgumentException(string.Format("String must consist of {0} parts", NUMBER_OF_FIELDS), "request");
             }
-            BigInteger integer = new BigInteger(strArray[0], 0x24);
-            if (integer != VERSION)
+            BigInteger version = new BigInteger(parts[VERSION_INDEX], RADIX);
+            if (version != VERSION)
             {
-                throw new InvalidOperationException(string.Format("Unexpected version! {0} but expected {1}", integer, VERSION));
+                throw new InvalidOperationException(string.Format("Unexpected version! {0} but expected {1}", version, VERSION));
             }
             lock (Lock)
             {
-                BigInteger integer2 = new BigInteger(strArray[1], 0x24);
-                BigInteger integer3 = new BigInteger(strArray[2], 0x24);
-                BigInteger bigint = BigInteger.GenPseudoPrime(this._bits, 30, this._strongRandomNumberProvider);
-                BigInteger integer5 = new BigInteger(strArray[3], 0x24);
-                if ((integer3.GetBytes().Length * 8 < MINIMUM_BITS) || (integer2 <= 1) || (integer2 >= integer3 - 1) || (integer5 <= 1) || (integer5 >= integer3 - 1))
+                BigInteger g = new BigInteger(parts[G_INDEX], RADIX);
+                BigInteger prime = new BigInteger(parts[PRIME_INDEX], RADIX);
+                BigInteger mine = BigInteger.GenPseudoPrime(this._bits, CONFIDENCE, this._strongRandomNumberProvider);
+                BigInteger given = new BigInteger(parts[MINE_OR_GIVEN_INDEX], RADIX);
+                if ((prime.GetBytes().Length * 8 < MINIMUM_BITS) || (g <= 1) || (g >= prime - 1) || (given <= 1) || (given >= prime - 1))
                 {
                     throw new ArgumentException("Unexpected value!", "request");
                 }
-                BigInteger integer6 = integer5.ModPow(bigint, integer3);
-                this._key = integer6.GetBytes();
-                BigInteger integer7 = integer2.ModPow(bigint, integer3);
-                this._publicRepresentation = integer7.ToString(0x24);
-                integer5.Reset();
-                integer6.Reset();
-                integer2.Reset();
-                bigint.Reset();
-                integer3.Reset();
-                integer7.Reset();
-                str = this._publicRepresentation;
+                BigInteger key = given.ModPow(mine, prime);
+                this._key = key.GetBytes();
+                BigInteger partKey = g.ModPow(mine, prime);
+                this._publicRepresentation = partKey.ToString(RADIX);
+                given.Reset();
+                key.Reset();
+                g.Reset();
+                mine.Reset();
+                prime.Reset();
+                partKey.Reset();
+                response = this._publicRepresentation;
             }
-            return str;
+            return response;
         }
 
         public void HandleResponse(string response)
@@ -178,11 +178,11 @@ namespace De.Lantavo.Common.Crypto
             }
             lock (Lock)
             {
-                BigInteger integer = new BigInteger(response, 0x24);
-                BigInteger integer2 = integer.ModPow(this._mine, this._prime);
-                this._key = integer2.GetBytes();
-                integer.Reset();
-                integer2.Reset();
+                BigInteger given = new BigInteger(response, RADIX);
+                BigInteger key = given.ModPow(this._mine, this._prime);
+                this._key = key.GetBytes();
+                given.Reset();
+                key.Reset();
                 this.Reset();
             }
         }
@@ -222,27 +222,27 @@ namespace De.Lantavo.Common.Crypto
             if ((g != null) && ((prime != null) && (partKey != null)))
             {
                 StringBuilder builder = new StringBuilder();
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < NUMBER_OF_FIELDS; i++)
                 {
                     switch (i)
                     {
-                        case 0:
-                            builder.Append(VERSION.ToString(0x24));
+                        case VERSION_INDEX:
+                            builder.Append(VERSION.ToString(RADIX));
                             break;
 
-                        case 1:
-                            builder.Append(g.ToString(0x24));
+                        case G_INDEX:
+                            builder.Append(g.ToString(RADIX));
                             break;
 
-                        case 2:
-                            builder.Append(prime.ToString(0x24));
+                        case PRIME_INDEX:
+                            builder.Append(prime.ToString(RADIX));
                             break;
 
-                        case 3:
-                            builder.Append(partKey.ToString(0x24));
+                        case MINE_OR_GIVEN_INDEX:
+                            builder.Append(partKey.ToString(RADIX));
                             break;
                     }
-                    if (i < 3)
+                    if (i < NUMBER_OF_FIELDS - 1)
                     {
                         builder.Append("|");
                     }
