@@ -60,8 +60,8 @@ namespace De.Lantavo.Common.Crypto
             {
                 throw new ArgumentException("Length must be greater then 0", "salt");
             }
-            (string str, string str2, byte[] buffer) = LantavoCryptoHelper.EncryptStringToBase64DHAesWithNonce(this._strongRandomNumberProvider, plaintext, this.PublicServerMasterKey, salt);
-            return (str, str2, salt, buffer);
+            (string publicDHKey, string encryptedText, byte[] nonce) = LantavoCryptoHelper.EncryptStringToBase64DHAesWithNonce(this._strongRandomNumberProvider, plaintext, this.PublicServerMasterKey, salt);
+            return (publicDHKey, encryptedText, salt, nonce);
         }
 
         public override string ToString()

@@ -94,10 +94,10 @@ namespace De.Lantavo.Common.Crypto
                 try
                 {
                     this._privateServerMasterKey = LantavoCryptoHelper.UnprotectStringFromFile(this._fullFilePath);
-                    using (LantavoDiffieHellman local1 = new LantavoDiffieHellman(this._strongRandomNumberProvider, 0x100))
+                    using (LantavoDiffieHellman diffieHellman = new LantavoDiffieHellman(this._strongRandomNumberProvider, 0x100))
                     {
-                        this.PublicServerMasterKey = local1.GenerateRequest(this._privateServerMasterKey);
-                        if (this._privateServerMasterKey != local1.PrivateRepresentation)
+                        this.PublicServerMasterKey = diffieHellman.GenerateRequest(this._privateServerMasterKey);
+                        if (this._privateServerMasterKey != diffieHellman.PrivateRepresentation)
                         {
                             throw new InvalidOperationException("Couldn't get master-secret key-pair");
                         }
@@ -107,9 +107,9 @@ namespace De.Lantavo.Common.Crypto
                 {
                     LantavoTracer.TraceWarning(exception.MessageAndType(), Array.Empty<object>());
                 }
-                catch (Exception exception3)
+                catch (Exception exception)
                 {
-                    LantavoTracer.TraceException(exception3);
+                    LantavoTracer.TraceException(exception);
                     this._privateServerMasterKey = null;
                     this.PublicServerMasterKey = null;
                 }
@@ -118,16 +118,16 @@ namespace De.Lantavo.Common.Crypto
             {
                 try
                 {
-                    using (LantavoDiffieHellman local2 = new LantavoDiffieHellman(this._strongRandomNumberProvider, 0x100))
+                    using (LantavoDiffieHellman diffieHellman = new LantavoDiffieHellman(this._strongRandomNumberProvider, 0x100))
                     {
-                        this.PublicServerMasterKey = local2.GenerateRequest();
-                        this._privateServerMasterKey = local2.PrivateRepresentation;
+                        this.PublicServerMasterKey = diffieHellman.GenerateRequest();
+                        this._privateServerMasterKey = diffieHellman.PrivateRepresentation;
                         LantavoCryptoHelper.ProtectStringToFile(this._privateServerMasterKey, this._fullFilePath);
                     }
                 }
-                catch (Exception exception2)
+                catch (Exception exception)
                 {
-                    LantavoTracer.TraceException(exception2);
+                    LantavoTracer.TraceException(exception);
                 }
             }
         }

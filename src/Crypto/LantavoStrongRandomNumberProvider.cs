@@ -93,15 +93,13 @@ namespace De.Lantavo.Common.Crypto
         public float NextSingle()
         {
             float num = this.NextUInt32();
-            float num2 = uint.MaxValue;
-            return (num / num2);
+            return (num / uint.MaxValue);
         }
 
         public double NextDouble()
         {
             double num = this.NextUInt64();
-            double num2 = ulong.MaxValue;
-            return (num / num2);
+            return (num / ulong.MaxValue);
         }
 
         private void Dispose(bool disposing)
