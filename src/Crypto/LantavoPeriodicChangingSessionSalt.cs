@@ -137,12 +137,12 @@ namespace De.Lantavo.Common.Crypto
 
         private static double GetValidUpdateTimerInterval(double timerInterval)
         {
-            if (timerInterval < 60000.0)
+            if (timerInterval < TIMER_MINIMUM_INTERVALL_MS)
             {
-                LantavoTracer.TraceWarning(string.Format("Increase timer interval from {0} ms to {1} ms", timerInterval, 60000.0), Array.Empty<object>());
-                return 60000.0;
+                LantavoTracer.TraceWarning(string.Format("Increase timer interval from {0} ms to {1} ms", timerInterval, TIMER_MINIMUM_INTERVALL_MS), Array.Empty<object>());
+                return TIMER_MINIMUM_INTERVALL_MS;
             }
-            if (timerInterval <= 1200000.0)
+            if (timerInterval <= TIMER_MAXIMUM_INTERVALL_MS)
             {
                 LantavoTracer.TraceInfo(string.Format("Timer interval is in range {0} ms", timerInterval), Array.Empty<object>());
                 return timerInterval;
