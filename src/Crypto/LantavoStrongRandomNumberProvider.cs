@@ -33,7 +33,7 @@ namespace De.Lantavo.Common.Crypto
 
         public byte[] GetSalt()
         {
-            byte[] buffer = new byte[0x40];
+            byte[] buffer = new byte[SALT_BYTE_SIZE];
             this.GetNonZeroBytes(buffer);
             return buffer;
         }
