@@ -6,9 +6,10 @@
  * current file to a backup and moves the temporary file into place. The EntityToXml and
  * XmlToEntity overloads use XmlSerializer. GetXmlHeader feeds XmlNeedsToBeUpdated, which
  * ReplaceXmlIfNecessary uses to copy a file only when its header version is higher. Shared state
- * is only the read-only StandardXmlWriterSettings.
+ * is the read-only StandardXmlWriterSettings and the XmlSerializers that EntityToXml keeps.
  */
 using System;
+using System.Collections.Concurrent;
 using System.Data.Common;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
@@ -42,6 +43,11 @@ namespace De.Lantavo.Common
             // released when its writer is disposed.
             CloseOutput = true
         };
+
+        /// <summary>
+        /// The <see cref="XmlSerializer"/> built by EntityToXml for each type and its extra types.
+        /// </summary>
+        private static readonly ConcurrentDictionary<string, XmlSerializer> EntitySerializers = new ConcurrentDictionary<string, XmlSerializer>();
 
         /// <summary>
         /// Tries to save the specified element to the specified file.
@@ -539,8 +545,10 @@ namespace De.Lantavo.Common
                     using (var streamWriter = new StreamWriter(memoryStream, new UTF8Encoding(false)))
                     {
                         memoryStream = null;
-                        // A new XmlSerializer is built on every call for T and extraTypes.
-                        var serializer = new XmlSerializer(typeof (T), extraTypes);
+                        // An XmlSerializer built with extra types loads a new assembly, so it is
+                        // built once for T and extraTypes and kept.
+                        var serializerKey = typeof (T).AssemblyQualifiedName + ";" + string.Join(";", Array.ConvertAll(extraTypes ?? Type.EmptyTypes, type => type.AssemblyQualifiedName));
+                        var serializer = EntitySerializers.GetOrAdd(serializerKey, key => new XmlSerializer(typeof (T), extraTypes));
                         serializer.Serialize(streamWriter, entity);
                         // The stream length is cast to int, so the output must stay below
                         // int.MaxValue bytes.

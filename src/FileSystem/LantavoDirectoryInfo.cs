@@ -301,7 +301,11 @@ namespace De.Lantavo.Common.FileSystem
 					errorsOccured = true;
 				}
 			}
-			catch (DirectoryNotFoundException)
+			catch (IOException)
+			{
+				errorsOccured = true;
+			}
+			catch (UnauthorizedAccessException)
 			{
 				errorsOccured = true;
 			}

@@ -815,6 +815,10 @@ namespace De.Lantavo.Common.Model {
             {
                 return false;
             }
+            if ((TrimSheetLength != other.TrimSheetLength))
+            {
+                return false;
+            }
             if ((UpdateMode != other.UpdateMode))
             {
                 return false;
@@ -856,6 +860,7 @@ namespace De.Lantavo.Common.Model {
                 StopAfterShortPaper = other.StopAfterShortPaper;
                 SmartSpeedPrinting = other.SmartSpeedPrinting;
                 FolderEmergencyStop = other.FolderEmergencyStop;
+                TrimSheetLength = other.TrimSheetLength;
                 MaximumNumberOfJobsQueued = other.MaximumNumberOfJobsQueued;
                 MediaQualityControl = other.MediaQualityControl;
                 MediaQualityControlTime = other.MediaQualityControlTime;

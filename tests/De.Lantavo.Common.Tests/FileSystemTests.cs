@@ -107,6 +107,15 @@ namespace De.Lantavo.Common.Tests
             Assert.Empty(Directory.GetFiles(_root, "*", SearchOption.AllDirectories));
         }
 
+        [Fact]
+        public void J13_DeleteContent_reports_false_when_the_listing_fails()
+        {
+            string file = WriteFile("plain.txt", "not a folder");
+
+            Assert.False(_factory.CreateDirectoryInfo(file).DeleteContent(false));
+            Assert.True(File.Exists(file));
+        }
+
         [Theory]
         [InlineData("", "00000000")]
         [InlineData("123456789", "cbf43926")]

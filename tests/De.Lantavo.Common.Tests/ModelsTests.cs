@@ -254,10 +254,12 @@ namespace De.Lantavo.Common.Tests
                 setting.PrintDensityRip.Density.Add(new LantavoOpenApiPrintDensityAssignment { Mode = LantavoOpenApiPrintDensity.Dark, ValueK = k });
                 setting.PrintDensityRip.Density.Add(new LantavoOpenApiPrintDensityAssignment { Mode = LantavoOpenApiPrintDensity.Low, ValueK = 1 });
                 setting.HeadJointAdjustment.Add(new LantavoOpenApiHeadJointSetting { Left = k, Right = -k });
+                setting.TrimSheetLength = k * 100;
 
                 current.Merge(snapshot);
 
                 Assert.True(current.PrinterSpecific.PrinterStatePrinterSpecificOpenApi.Setting.ValueEquals(setting));
+                Assert.Equal(k * 100, current.PrinterSpecific.PrinterStatePrinterSpecificOpenApi.Setting.TrimSheetLength);
             }
         }
 
